@@ -3,7 +3,6 @@ using Android.App;
 using Android.Content; 
 using Android.OS;
 using Android.Views;
-using Android.Text;
 using Android.Support.Design.Widget;
 using Android.Widget;
 

@@ -199,9 +199,10 @@ namespace AndroidElectricity
 					Finish();
 					return true;
 				case Resource.Id.ListServicesMenuItem:
-					// This starts a new copy of this activity without the AccountNumber or
-					// ServiceType extras, so it opens with a null account and service type 0.
+					// This starts a new copy of this activity for the same account and service type.
 					Intent intent = new Intent(this, typeof(DisplayDataActivity));
+					intent.PutExtra("AccountNumber", accountNumber);
+					intent.PutExtra("ServiceType", serviceType);
 					intent.AddFlags(ActivityFlags.FromBackground);
 					StartActivity(intent);
 					return true;
@@ -239,7 +240,7 @@ namespace AndroidElectricity
 							};
 							objectTimer.Enabled = true;
 							objCrmAccountService.GetBillCompleted += ObjCrmAccountService_GetBillCompleted;
-							objCrmAccountService.GetBillAsync( accountNumber, searchDate,false );
+							objCrmAccountService.GetBillAsync( accountNumber, searchDate,true );
 						}
 					}
 				} else {
@@ -340,7 +341,7 @@ namespace AndroidElectricity
 				// This only checks that a bill exists for searchDate; the bill itself is requested
 				// from objCrmAccountService_checkSearchDateExistsCompleted when the answer is
 				// true.
-				objCrmAccountService.checkSearchDateExistsAsync( accountNumber, searchDate, false );
+				objCrmAccountService.checkSearchDateExistsAsync( accountNumber, searchDate, true );
 			}
 		}
 

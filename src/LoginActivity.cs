@@ -5,18 +5,13 @@ using Android.Widget;
 using Android.Views;
 using Android.Content;
 using Android.Support.Design.Widget;
-using Android.Support.V4.Widget;
 using System.Net;
 using Android.Content.PM;
-using AndroidElectricity.api.billDetails;
 using System.Runtime.Serialization.Json;
 using AndroidElectricity.services.electricity.com.om;
 using Android.Preferences;
 using Android.Webkit;
-using Java.Net;
-using Android.Text;
 using System.Web;
-using Android.Renderscripts;
 using System.Timers;
 
 namespace AndroidElectricity
@@ -35,6 +30,25 @@ namespace AndroidElectricity
 
 		CRMAcountService service;
         System.Timers.Timer aTimer = new System.Timers.Timer(2170);
+
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            SetContentView(Resource.Layout.Login);
+            acctNumText = FindViewById<TextView>(Resource.Id.acctNumText);
+            passNumText = FindViewById<TextView>(Resource.Id.passNumText);
+            rememberMeCheckBox = FindViewById<CheckBox>(Resource.Id.rememberMeCheckBox);
+            SignInButton = FindViewById<Button>(Resource.Id.btnSignIn);
+            SignInButton.Click += mBtnSignIn_Click;
+            FindViewById<Button>(Resource.Id.btnSignUp).Click += btnSignUp_Click;
+            FindViewById<Button>(Resource.Id.btnForgotPassword).Click += btnForgotPassword_Click;
+            FindViewById<Button>(Resource.Id.btnAccHelp).Click += btnAccHelp_Click;
+
+            // onCompletedLogin saves these for "remember me", or empties them.
+            ISharedPreferences preferences = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(this.ApplicationContext);
+            acctNumText.Text = preferences.GetString(@"AcctNumText", "");
+            passNumText.Text = preferences.GetString(@"PasswordkNumText", "");
+        }
 
         private void ATimer_Elapsed(object sender, ElapsedEventArgs e)
         {
@@ -312,7 +326,7 @@ namespace AndroidElectricity
 
 
 				intent.PutExtra (@"AccountNumber", acctNumText.Text);
-				intent.PutExtra (@"spId", serviceProviderId);
+				intent.PutExtra (@"ServiceType", serviceProviderId);
 				intent.PutExtra (@"rememberMe", rememberMeCheckBox.Checked);
 
 				StartActivity (intent);

@@ -8,7 +8,6 @@ using Android.Widget;
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;
 using Android.Support.V4.App;
-using Android.Gms.Common;
 using System.Timers;
 using AndroidElectricity.services.electricity.com.om;
 using System.Net;
@@ -62,16 +61,16 @@ namespace AndroidElectricity
                 // Each += adds another handler. If the same event is subscribed again later, one
                 // completion runs the handler once per subscription.
                 service.getXLocationDataCompleted += new getXLocationDataCompletedEventHandler(XLocationDataCompleted);
-                service.getXLocationDataAsync(accountNumber);
+                service.getXLocationDataAsync(accountNumber, new object());
 
                 service.getYLocationDataCompleted += new getYLocationDataCompletedEventHandler(YLocationDataCompleted);
-                service.getYLocationDataAsync(accountNumber);
+                service.getYLocationDataAsync(accountNumber, new object());
 
                 service.getLocationEnglishNameCompleted += new getLocationEnglishNameCompletedEventHandler(LocationEnglishNameCompleted);
-                service.getLocationEnglishNameAsync(accountNumber);
+                service.getLocationEnglishNameAsync(accountNumber, new object());
 
                 service.getLocationPhoneNumberCompleted += new getLocationPhoneNumberCompletedEventHandler(LocationPhoneNumberCompleted);
-                service.getLocationPhoneNumberAsync(accountNumber);
+                service.getLocationPhoneNumberAsync(accountNumber, new object());
             }
         }
 
@@ -121,17 +120,16 @@ namespace AndroidElectricity
                     for (int i = 0; i < PhoneNumber.Length; i = i + 1)
                     {
                         MarkerOptions officeMarker = new MarkerOptions();
-                        // LatLng takes latitude first. Here that argument comes from lon, filled
-                        // by getXLocationData, and the second from lat, filled by
-                        // getYLocationData.
-                        officeMarker.SetPosition(new LatLng(Convert.ToDouble(lon[i]), Convert.ToDouble(lat[i])));
+                        // LatLng takes latitude first: lat, filled by getYLocationData, then lon,
+                        // filled by getXLocationData.
+                        officeMarker.SetPosition(new LatLng(Convert.ToDouble(lat[i]), Convert.ToDouble(lon[i])));
                         officeMarker.SetTitle(Address[i]);
                         officeMarker.SetSnippet("Telephone: " + PhoneNumber[i]);
                         Marker f1 = googleMap.AddMarker(officeMarker);
                     }
                     // Centres on the first office at zoom 15. If the result arrays are empty,
                     // index 0 throws here.
-                    googleMap.MoveCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(lon[0], lat[0]), 15f));
+                    googleMap.MoveCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(lat[0], lon[0]), 15f));
                 }
             }
 
@@ -274,7 +272,7 @@ namespace AndroidElectricity
                     // Together with the subscription in OnCreate, each name completion after this
                     // runs the handler more than once and raises countControl each time.
                     service.getLocationEnglishNameCompleted += new getLocationEnglishNameCompletedEventHandler(LocationEnglishNameCompleted);
-                    service.getLocationEnglishNameAsync(accountNumber);
+                    service.getLocationEnglishNameAsync(accountNumber, new object());
 
                     // Counts toward the same shared total of three as the other handlers.
                     countControl = countControl + 1;
@@ -347,7 +345,7 @@ namespace AndroidElectricity
                     // This subscribes the phone handler again and sends another phone request.
                     // Every phone completion then runs the handler once per subscription.
                     service.getLocationPhoneNumberCompleted += new getLocationPhoneNumberCompletedEventHandler(LocationPhoneNumberCompleted);
-                    service.getLocationPhoneNumberAsync(accountNumber);
+                    service.getLocationPhoneNumberAsync(accountNumber, new object());
 
                     // Counts toward the same shared total of three as the other handlers.
                     countControl = countControl + 1;

@@ -7,7 +7,6 @@ using Android.Content;
 using Android.Content.PM;
 using System.Web.Services.Protocols;
 using Android.Views;
-using Android.Util;
 using System.Timers;
 
 namespace AndroidElectricity
@@ -220,7 +219,7 @@ namespace AndroidElectricity
 					AlertDialog.Builder alert = new AlertDialog.Builder (this);
 					alert.SetTitle ("الرجاء التحقق من رقم الهاتف وإعادة التسجيل ،أو تحديث رقم الهاتف عن طريق مراكز الخدمة").SetCancelable (false).SetPositiveButton ("موافق", delegate {
 						Intent myIntent = new Intent(this, typeof(secondRegistrationActivity));
-						myIntent.PutExtra("accountNumberTxt",this.accountNumber.Text);
+						myIntent.PutExtra("accountNumber",this.accountNumber.Text);
 						myIntent.PutExtra("phoneTxt",this.phoneNum.Text);
 						StartActivity(myIntent);
 						OverridePendingTransition (Resource.Animation.open_main,Resource.Animation.close_next);

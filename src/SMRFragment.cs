@@ -55,6 +55,7 @@ namespace AndroidElectricity
             SMR_AccDetails = view.FindViewById<TextView>(Resource.Id.smraccDetails);
             SMR = view.FindViewById<TextView>(Resource.Id.smr);
             txtDate = view.FindViewById<TextView>(Resource.Id.date);
+            SMR_AccDetails.Text = sPNameVal;
 
             txtDate.Click += delegate {
                 DatePickerDialogFragment frag = new DatePickerDialogFragment(Activity, DateTime.Now, this);
@@ -112,7 +113,7 @@ namespace AndroidElectricity
                 {
                     // The progress dialog is dereferenced without a null check on this path, so it
                     // must have been created before the request started.
-                    if (e.submitMeterReading2Result == true)
+                    if (e.submitMeterReading2Result == 1)
                     {
                         myProgress.Hide();
 

@@ -1,14 +1,10 @@
 using Android.App;
 using Android.Content; 
 using Android.OS;
-using Android.Renderscripts;
-using Android.Util;
 using Android.Views;
-using Android.Text;
 using Android.Support.Design.Widget;
 using Android.Widget;
 using AndroidElectricity.services.electricity.com.om;
-using Java.Net;
 using System.Net;
 using System.Timers;
 using System.Linq;
@@ -61,7 +57,8 @@ namespace AndroidElectricity
                     {
                         webService = new CRMAcountService();
                         progress = AndroidElectricity.Utilities.Util.showProgressDialog(AndroidElectricity.Utilities.Constants.progressDialogTextLogin, this);
-                        // get real key 
+                        // get real key; the last request disposed its timer, so each one gets a new one
+                        getAccountTimer = new Timer(AndroidElectricity.Utilities.Constants.webServiceTimeout * 1000);
                         getAccountTimer.Enabled = true;
                         getAccountTimer.Start();
                         getAccountTimer.Elapsed += delegate

@@ -89,25 +89,25 @@ namespace AndroidElectricity.services.electricity.com.om {
         public void getServiceProviderIDAsync(string num, object userState) {
             // The completion callback is created once and cached on first use. Later calls reuse
             // it, so this method does not allocate a new delegate on every request.
-            if ((this.c823f6ab18b326bb5ca724fd2b42df4f4 == null)) {
-                this.c823f6ab18b326bb5ca724fd2b42df4f4 = new System.Threading.SendOrPostCallback(this.OngetServiceProviderIDOperationCompleted);
+            if ((this.getServiceProviderIDOperationCompleted == null)) {
+                this.getServiceProviderIDOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetServiceProviderIDOperationCompleted);
             }
             // This returns as soon as the request is queued. The outcome arrives only through the
             // completion handler, with userState handed back so overlapping calls can be told
             // apart.
             this.InvokeAsync("getServiceProviderID", new object[] {
-                        num}, this.c823f6ab18b326bb5ca724fd2b42df4f4, userState);
+                        num}, this.getServiceProviderIDOperationCompleted, userState);
         }
         
         private void OngetServiceProviderIDOperationCompleted(object arg) {
             // If no handler is attached when the reply arrives, the result, including any error,
             // is dropped without notice. Attach the handler before starting the call.
-            if ((this.cd388ac387cc3681f18cca0cec5da695d != null)) {
+            if ((this.getServiceProviderIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. A handler
                 // should check Error and Cancelled before reading the result, since the result is
                 // not usable when either is set.
-                this.cd388ac387cc3681f18cca0cec5da695d(this, new getServiceProviderIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getServiceProviderIDCompleted(this, new getServiceProviderIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -133,19 +133,19 @@ namespace AndroidElectricity.services.electricity.com.om {
         
         public void getServiceProviderNameAsync(int SPID, bool SPIDSpecified, object userState) {
             // The callback is cached, so repeated lookups reuse the same delegate.
-            if ((this.c1e7a6cdb5659c11e6b64e6c8a6e895c6 == null)) {
-                this.c1e7a6cdb5659c11e6b64e6c8a6e895c6 = new System.Threading.SendOrPostCallback(this.OngetServiceProviderNameOperationCompleted);
+            if ((this.getServiceProviderNameOperationCompleted == null)) {
+                this.getServiceProviderNameOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetServiceProviderNameOperationCompleted);
             }
             this.InvokeAsync("getServiceProviderName", new object[] {
                         SPID,
-                        SPIDSpecified}, this.c1e7a6cdb5659c11e6b64e6c8a6e895c6, userState);
+                        SPIDSpecified}, this.getServiceProviderNameOperationCompleted, userState);
         }
         
         private void OngetServiceProviderNameOperationCompleted(object arg) {
             // A completion is only reported when a handler is attached.
-            if ((this.c488117b1f73f947f316dc610508d12fd != null)) {
+            if ((this.getServiceProviderNameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c488117b1f73f947f316dc610508d12fd(this, new getServiceProviderNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getServiceProviderNameCompleted(this, new getServiceProviderNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -168,18 +168,18 @@ namespace AndroidElectricity.services.electricity.com.om {
         
         public void getBillDateAsync(string num, object userState) {
             // The callback is cached once per proxy instance.
-            if ((this.c81532a17021b0247487c1aabe859cdca == null)) {
-                this.c81532a17021b0247487c1aabe859cdca = new System.Threading.SendOrPostCallback(this.OngetBillDateOperationCompleted);
+            if ((this.getBillDateOperationCompleted == null)) {
+                this.getBillDateOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetBillDateOperationCompleted);
             }
             this.InvokeAsync("getBillDate", new object[] {
-                        num}, this.c81532a17021b0247487c1aabe859cdca, userState);
+                        num}, this.getBillDateOperationCompleted, userState);
         }
         
         private void OngetBillDateOperationCompleted(object arg) {
             // Without a handler, the completion is ignored.
-            if ((this.cdbfac8993e660bb68153735e39ba6b90 != null)) {
+            if ((this.getBillDateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cdbfac8993e660bb68153735e39ba6b90(this, new getBillDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getBillDateCompleted(this, new getBillDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -209,20 +209,20 @@ namespace AndroidElectricity.services.electricity.com.om {
         public void getBillDueDateAsync(string num, System.Nullable<System.DateTime> date, bool dateSpecified, object userState) {
             // Each operation keeps its own cached callback, so completions for different
             // operations are routed to their own events.
-            if ((this.cb9ed4c1dc047e3069abe06ea4d8bf544 == null)) {
-                this.cb9ed4c1dc047e3069abe06ea4d8bf544 = new System.Threading.SendOrPostCallback(this.OngetBillDueDateOperationCompleted);
+            if ((this.getBillDueDateOperationCompleted == null)) {
+                this.getBillDueDateOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetBillDueDateOperationCompleted);
             }
             this.InvokeAsync("getBillDueDate", new object[] {
                         num,
                         date,
-                        dateSpecified}, this.cb9ed4c1dc047e3069abe06ea4d8bf544, userState);
+                        dateSpecified}, this.getBillDueDateOperationCompleted, userState);
         }
         
         private void OngetBillDueDateOperationCompleted(object arg) {
             // Without a handler attached, the due-date reply is dropped.
-            if ((this.c8353ba99225945a666eaf132a3d514dd != null)) {
+            if ((this.getBillDueDateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c8353ba99225945a666eaf132a3d514dd(this, new getBillDueDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getBillDueDateCompleted(this, new getBillDueDateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -249,20 +249,20 @@ namespace AndroidElectricity.services.electricity.com.om {
         
         public void checkSearchDateExistsAsync(string num, System.Nullable<System.DateTime> d, bool dSpecified, object userState) {
             // Created only on the first call. Later calls reuse the same callback.
-            if ((this.c2773a3e8e9d16e586d10822a25c21177 == null)) {
-                this.c2773a3e8e9d16e586d10822a25c21177 = new System.Threading.SendOrPostCallback(this.OncheckSearchDateExistsOperationCompleted);
+            if ((this.checkSearchDateExistsOperationCompleted == null)) {
+                this.checkSearchDateExistsOperationCompleted = new System.Threading.SendOrPostCallback(this.OncheckSearchDateExistsOperationCompleted);
             }
             this.InvokeAsync("checkSearchDateExists", new object[] {
                         num,
                         d,
-                        dSpecified}, this.c2773a3e8e9d16e586d10822a25c21177, userState);
+                        dSpecified}, this.checkSearchDateExistsOperationCompleted, userState);
         }
         
         private void OncheckSearchDateExistsOperationCompleted(object arg) {
             // Without a handler attached, the reply is discarded.
-            if ((this.c565c582ba4e6a785230ca9f5c3b9d988 != null)) {
+            if ((this.checkSearchDateExistsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c565c582ba4e6a785230ca9f5c3b9d988(this, new checkSearchDateExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.checkSearchDateExistsCompleted(this, new checkSearchDateExistsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -290,20 +290,20 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// The callback is created lazily, the same way as for the other operations.
         /// </summary>
         public void getCurrentAmountAsync(string num, System.Nullable<System.DateTime> date, bool dateSpecified, object userState) {
-            if ((this.c439d5cdd27327d02cdefac2c9d283d22 == null)) {
-                this.c439d5cdd27327d02cdefac2c9d283d22 = new System.Threading.SendOrPostCallback(this.OngetCurrentAmountOperationCompleted);
+            if ((this.getCurrentAmountOperationCompleted == null)) {
+                this.getCurrentAmountOperationCompleted = new System.Threading.SendOrPostCallback(this.OngetCurrentAmountOperationCompleted);
             }
             this.InvokeAsync("getCurrentAmount", new object[] {
                         num,
                         date,
-                        dateSpecified}, this.c439d5cdd27327d02cdefac2c9d283d22, userState);
+                        dateSpecified}, this.getCurrentAmountOperationCompleted, userState);
         }
         
         private void OngetCurrentAmountOperationCompleted(object arg) {
             // Without a handler attached, the amount reply is discarded.
-            if ((this.cb153a4609a0de362ea9a36c6b550903d != null)) {
+            if ((this.getCurrentAmountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb153a4609a0de362ea9a36c6b550903d(this, new getCurrentAmountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getCurrentAmountCompleted(this, new getCurrentAmountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

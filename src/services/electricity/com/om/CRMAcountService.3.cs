@@ -5,10 +5,6 @@ namespace AndroidElectricity.services.electricity.com.om {
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
     using System.ComponentModel;
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.6.79.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="BasicHttpBinding_ICRMAccountService", Namespace="http://tempuri.org/")]
     public partial class CRMAcountService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void getTotalAmountAsync(string num, System.Nullable<System.DateTime> date, bool dateSpecified, object userState) {

@@ -8,14 +8,14 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// parameters.
         /// </summary>
         public void verifyCredentialsAsync(string uN, string pass, object userState) {
-            if ((this.c33b3920890c516d132c6caac23f442cf == null)) {
-                this.c33b3920890c516d132c6caac23f442cf = new System.Threading.SendOrPostCallback(this.OnverifyCredentialsOperationCompleted);
+            if ((this.verifyCredentialsOperationCompleted == null)) {
+                this.verifyCredentialsOperationCompleted = new System.Threading.SendOrPostCallback(this.OnverifyCredentialsOperationCompleted);
             }
             // The operation name must match the SoapDocumentMethod of the synchronous
             // verifyCredentials method. InvokeAsync uses it to look up the request shape.
             this.InvokeAsync("verifyCredentials", new object[] {
                         uN,
-                        pass}, this.c33b3920890c516d132c6caac23f442cf, userState);
+                        pass}, this.verifyCredentialsOperationCompleted, userState);
         }
         
         /// <summary>
@@ -25,9 +25,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// failure.
         /// </summary>
         private void OnverifyCredentialsOperationCompleted(object arg) {
-            if ((this.c82cf40379f525968bfa95a5e9f8df292 != null)) {
+            if ((this.verifyCredentialsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c82cf40379f525968bfa95a5e9f8df292(this, new verifyCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.verifyCredentialsCompleted(this, new verifyCredentialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -53,12 +53,12 @@ namespace AndroidElectricity.services.electricity.com.om {
         }
         
         public void sendDeviceInformationAsync(string accountN, string deviceT, object userState) {
-            if ((this.c974513357cf07215c9d7260911e3e735 == null)) {
-                this.c974513357cf07215c9d7260911e3e735 = new System.Threading.SendOrPostCallback(this.OnsendDeviceInformationOperationCompleted);
+            if ((this.sendDeviceInformationOperationCompleted == null)) {
+                this.sendDeviceInformationOperationCompleted = new System.Threading.SendOrPostCallback(this.OnsendDeviceInformationOperationCompleted);
             }
             this.InvokeAsync("sendDeviceInformation", new object[] {
                         accountN,
-                        deviceT}, this.c974513357cf07215c9d7260911e3e735, userState);
+                        deviceT}, this.sendDeviceInformationOperationCompleted, userState);
         }
         
         /// <summary>
@@ -66,9 +66,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// attached; otherwise any Error is lost.
         /// </summary>
         private void OnsendDeviceInformationOperationCompleted(object arg) {
-            if ((this.c8910ff2c981bba137c6cdf28ce899953 != null)) {
+            if ((this.sendDeviceInformationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c8910ff2c981bba137c6cdf28ce899953(this, new sendDeviceInformationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendDeviceInformationCompleted(this, new sendDeviceInformationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -92,8 +92,8 @@ namespace AndroidElectricity.services.electricity.com.om {
         }
         
         public void sendAndroidDeviceInformationAsync(string sendID, string authToken, string packName, string regID, string accountNum, object userState) {
-            if ((this.c55cf51fbcf39bb7328834891342d4b7c == null)) {
-                this.c55cf51fbcf39bb7328834891342d4b7c = new System.Threading.SendOrPostCallback(this.OnsendAndroidDeviceInformationOperationCompleted);
+            if ((this.sendAndroidDeviceInformationOperationCompleted == null)) {
+                this.sendAndroidDeviceInformationOperationCompleted = new System.Threading.SendOrPostCallback(this.OnsendAndroidDeviceInformationOperationCompleted);
             }
             // The order must match the synchronous sendAndroidDeviceInformation list above.
             this.InvokeAsync("sendAndroidDeviceInformation", new object[] {
@@ -101,7 +101,7 @@ namespace AndroidElectricity.services.electricity.com.om {
                         authToken,
                         packName,
                         regID,
-                        accountNum}, this.c55cf51fbcf39bb7328834891342d4b7c, userState);
+                        accountNum}, this.sendAndroidDeviceInformationOperationCompleted, userState);
         }
         
         /// <summary>
@@ -109,9 +109,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// unnoticed.
         /// </summary>
         private void OnsendAndroidDeviceInformationOperationCompleted(object arg) {
-            if ((this.cdd882b33cefedbbcd7a369396f28b2c4 != null)) {
+            if ((this.sendAndroidDeviceInformationCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cdd882b33cefedbbcd7a369396f28b2c4(this, new sendAndroidDeviceInformationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.sendAndroidDeviceInformationCompleted(this, new sendAndroidDeviceInformationCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -132,17 +132,17 @@ namespace AndroidElectricity.services.electricity.com.om {
         public void AndroidAuthTokenAsync(string accountN, object userState) {
             // The callback delegate is allocated once per client instance and reused for every
             // call.
-            if ((this.cf38febf27bb88d2d01c2586b963ef372 == null)) {
-                this.cf38febf27bb88d2d01c2586b963ef372 = new System.Threading.SendOrPostCallback(this.OnAndroidAuthTokenOperationCompleted);
+            if ((this.AndroidAuthTokenOperationCompleted == null)) {
+                this.AndroidAuthTokenOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAndroidAuthTokenOperationCompleted);
             }
             this.InvokeAsync("AndroidAuthToken", new object[] {
-                        accountN}, this.cf38febf27bb88d2d01c2586b963ef372, userState);
+                        accountN}, this.AndroidAuthTokenOperationCompleted, userState);
         }
         
         private void OnAndroidAuthTokenOperationCompleted(object arg) {
-            if ((this.c4b242f3b4ffb446a8441e5c7c8f9bf3d != null)) {
+            if ((this.AndroidAuthTokenCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c4b242f3b4ffb446a8441e5c7c8f9bf3d(this, new AndroidAuthTokenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AndroidAuthTokenCompleted(this, new AndroidAuthTokenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -162,17 +162,17 @@ namespace AndroidElectricity.services.electricity.com.om {
         public void AndroidPackageNameAsync(string accountN, object userState) {
             // The callback delegate is allocated once per client instance and reused for every
             // call.
-            if ((this.cee83b9fa93721c4eafd7712d84002c04 == null)) {
-                this.cee83b9fa93721c4eafd7712d84002c04 = new System.Threading.SendOrPostCallback(this.OnAndroidPackageNameOperationCompleted);
+            if ((this.AndroidPackageNameOperationCompleted == null)) {
+                this.AndroidPackageNameOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAndroidPackageNameOperationCompleted);
             }
             this.InvokeAsync("AndroidPackageName", new object[] {
-                        accountN}, this.cee83b9fa93721c4eafd7712d84002c04, userState);
+                        accountN}, this.AndroidPackageNameOperationCompleted, userState);
         }
         
         private void OnAndroidPackageNameOperationCompleted(object arg) {
-            if ((this.c672a6ef43699d13de7ce72e4084b4d07 != null)) {
+            if ((this.AndroidPackageNameCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c672a6ef43699d13de7ce72e4084b4d07(this, new AndroidPackageNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AndroidPackageNameCompleted(this, new AndroidPackageNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -192,17 +192,17 @@ namespace AndroidElectricity.services.electricity.com.om {
         public void AndroidSenderIDAsync(string accountN, object userState) {
             // The callback delegate is allocated once per client instance and reused for every
             // call.
-            if ((this.c3f75500ab07bb7fe99f0637ae705e5d4 == null)) {
-                this.c3f75500ab07bb7fe99f0637ae705e5d4 = new System.Threading.SendOrPostCallback(this.OnAndroidSenderIDOperationCompleted);
+            if ((this.AndroidSenderIDOperationCompleted == null)) {
+                this.AndroidSenderIDOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAndroidSenderIDOperationCompleted);
             }
             this.InvokeAsync("AndroidSenderID", new object[] {
-                        accountN}, this.c3f75500ab07bb7fe99f0637ae705e5d4, userState);
+                        accountN}, this.AndroidSenderIDOperationCompleted, userState);
         }
         
         private void OnAndroidSenderIDOperationCompleted(object arg) {
-            if ((this.c2f31ee08f70519500ebf9c76d8c57e93 != null)) {
+            if ((this.AndroidSenderIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c2f31ee08f70519500ebf9c76d8c57e93(this, new AndroidSenderIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AndroidSenderIDCompleted(this, new AndroidSenderIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -222,17 +222,17 @@ namespace AndroidElectricity.services.electricity.com.om {
         public void AndroidRegistrationIDAsync(string accountN, object userState) {
             // The callback delegate is allocated once per client instance and reused for every
             // call.
-            if ((this.ca23610dd32f7526b294558f15e3debcf == null)) {
-                this.ca23610dd32f7526b294558f15e3debcf = new System.Threading.SendOrPostCallback(this.OnAndroidRegistrationIDOperationCompleted);
+            if ((this.AndroidRegistrationIDOperationCompleted == null)) {
+                this.AndroidRegistrationIDOperationCompleted = new System.Threading.SendOrPostCallback(this.OnAndroidRegistrationIDOperationCompleted);
             }
             this.InvokeAsync("AndroidRegistrationID", new object[] {
-                        accountN}, this.ca23610dd32f7526b294558f15e3debcf, userState);
+                        accountN}, this.AndroidRegistrationIDOperationCompleted, userState);
         }
         
         private void OnAndroidRegistrationIDOperationCompleted(object arg) {
-            if ((this.cabf0f5c0aab4c5ea55d3e3e76e269445 != null)) {
+            if ((this.AndroidRegistrationIDCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cabf0f5c0aab4c5ea55d3e3e76e269445(this, new AndroidRegistrationIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AndroidRegistrationIDCompleted(this, new AndroidRegistrationIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -288,8 +288,8 @@ namespace AndroidElectricity.services.electricity.com.om {
         public void submitMeterReading2Async(string accountN, string PhoneN, string sProvider, string DID, double reading, bool readingSpecified, System.DateTime readDate, bool readDateSpecified, System.Nullable<int> _updateProcess, bool _updateProcessSpecified, System.Nullable<System.DateTime> _updateDateTime, bool _updateDateTimeSpecified, object userState) {
             // The callback delegate is allocated once per client instance and reused for every
             // call.
-            if ((this.c32c2821d1fb0511315f60ae176a3583e == null)) {
-                this.c32c2821d1fb0511315f60ae176a3583e = new System.Threading.SendOrPostCallback(this.OnsubmitMeterReading2OperationCompleted);
+            if ((this.submitMeterReading2OperationCompleted == null)) {
+                this.submitMeterReading2OperationCompleted = new System.Threading.SendOrPostCallback(this.OnsubmitMeterReading2OperationCompleted);
             }
             // The argument order here must stay identical to the synchronous submitMeterReading2
             // list. A mismatch sends a reading or date under the wrong element and raises no
@@ -306,7 +306,7 @@ namespace AndroidElectricity.services.electricity.com.om {
                         _updateProcess,
                         _updateProcessSpecified,
                         _updateDateTime,
-                        _updateDateTimeSpecified}, this.c32c2821d1fb0511315f60ae176a3583e, userState);
+                        _updateDateTimeSpecified}, this.submitMeterReading2OperationCompleted, userState);
         }
         
         /// <summary>
@@ -314,9 +314,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// discarded.
         /// </summary>
         private void OnsubmitMeterReading2OperationCompleted(object arg) {
-            if ((this.c654e2eff8dab514650867d70ccca8f83 != null)) {
+            if ((this.submitMeterReading2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c654e2eff8dab514650867d70ccca8f83(this, new submitMeterReading2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.submitMeterReading2Completed(this, new submitMeterReading2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
