@@ -35,22 +35,42 @@ namespace StandIn
 			}
 		}
 		public override void OperationStarted () => Interlocked.Increment (ref outstanding);
-		public override void OperationCompleted () => Interlocked.Decrement (ref outstanding);
+		/// <summary>Counts a web call done, and wakes the UI thread to see that.</summary>
+		public override void OperationCompleted ()
+		{
+			Interlocked.Decrement (ref outstanding);
+			queue.Add (() => { });
+		}
 		public override SynchronizationContext CreateCopy () => this;
 
 		/// <summary>
-		/// Runs queued work on the calling thread, which is the UI thread from then on, until nothing
-		/// is queued and no web call is outstanding.
+		/// Runs queued work on the calling thread, the UI thread meanwhile, until nothing is queued and
+		/// no web call is outstanding. The thread gets back its own context afterwards.
 		/// </summary>
 		public void RunUntilIdle (TimeSpan limit)
 		{
+			var previous = Current;
 			thread = Thread.CurrentThread;
 			SetSynchronizationContext (this);
-			var end = DateTime.UtcNow + limit;
+			try {
+				Run (DateTime.UtcNow + limit);
+			} finally {
+				SetSynchronizationContext (previous);
+			}
+		}
+
+		void Run (DateTime end)
+		{
 			while (true) {
 				Action next;
 				if (!queue.TryTake (out next)) {
-					if (Volatile.Read (ref outstanding) == 0) return;
+					// A call posts its completion before it counts itself done, so with none
+					// outstanding every completion is already queued.
+					if (Volatile.Read (ref outstanding) == 0) {
+						if (queue.Count == 0)
+							return;
+						continue;
+					}
 					var left = end - DateTime.UtcNow;
 					if (left <= TimeSpan.Zero || !queue.TryTake (out next, left))
 						throw new TimeoutException ("the app is still waiting for a web call");
@@ -128,7 +148,7 @@ namespace StandIn
 		}
 	}
 
-	/// <summary>The device: create it on the thread that is to be the UI thread, then launch the app.</summary>
+	/// <summary>The device: the thread that calls its actions runs the app's UI meanwhile.</summary>
 	public sealed class Device
 	{
 		public static Device Instance { get; private set; }
@@ -149,7 +169,6 @@ namespace StandIn
 			DataFolder = dataFolder;
 			Directory.CreateDirectory (dataFolder);
 			Preferences = new SharedPreferences (Path.Combine (dataFolder, "shared_prefs.xml"));
-			SynchronizationContext.SetSynchronizationContext (Looper);
 			Instance = this;
 		}
 
