@@ -59,7 +59,9 @@ namespace AndroidElectricity
                 timer.Enabled = true;
 
                 // Each += adds another handler. If the same event is subscribed again later, one
-                // completion runs the handler once per subscription.
+                // completion runs the handler once per subscription. Each call has a user state
+                // of its own: the proxy refuses a call while another one with the same state is
+                // outstanding.
                 service.getXLocationDataCompleted += new getXLocationDataCompletedEventHandler(XLocationDataCompleted);
                 service.getXLocationDataAsync(accountNumber, new object());
 

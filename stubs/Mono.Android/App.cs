@@ -79,7 +79,7 @@ namespace Android.OS
 
 namespace Android.Content.PM
 {
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+	public enum ScreenOrientation { Portrait = 1 }
 }
 
 namespace Android.Content.Res
@@ -119,7 +119,7 @@ namespace Android.Content
 	}
 
 	[Flags]
-	public enum ActivityFlags { FromBackground = 4, NewTask = 0x10000000 }
+	public enum ActivityFlags { FromBackground = 4 }
 
 	public class Intent : Java.Lang.Object
 	{
@@ -153,8 +153,7 @@ namespace Android.Content
 
 	public class DialogClickEventArgs : EventArgs
 	{
-		public DialogClickEventArgs (int which) { Which = which; }
-		public int Which { get; }
+		internal DialogClickEventArgs () { }
 	}
 }
 
@@ -279,7 +278,7 @@ namespace Android.App
 		internal void PressPositive ()
 		{
 			Dismiss ();
-			Positive?.Invoke (this, new DialogClickEventArgs (-1));
+			Positive?.Invoke (this, new DialogClickEventArgs ());
 		}
 
 		internal override string Describe () => "alert \"" + Title + "\"" + (PositiveText != null ? " [" + PositiveText + "]" : "");

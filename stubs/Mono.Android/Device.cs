@@ -17,15 +17,15 @@ using Android.Widget;
 namespace StandIn
 {
 	/// <summary>The main looper: queues work for the UI thread and counts outstanding web calls.</summary>
-	public sealed class Looper : SynchronizationContext
+	sealed class Looper : SynchronizationContext
 	{
 		readonly BlockingCollection<Action> queue = new BlockingCollection<Action> ();
 		Thread thread = Thread.CurrentThread;
 		int outstanding;
 
-		public bool OnThread => Thread.CurrentThread == thread;
+		internal bool OnThread => Thread.CurrentThread == thread;
 		public override void Post (SendOrPostCallback d, object state) => queue.Add (() => d (state));
-		public void Post (Action action) => queue.Add (action);
+		internal void Post (Action action) => queue.Add (action);
 		public override void Send (SendOrPostCallback d, object state)
 		{
 			if (OnThread) { d (state); return; }
@@ -91,7 +91,7 @@ namespace StandIn
 	}
 
 	/// <summary>The app's resources: ids from its Resource class, files from the Resources folder beside it.</summary>
-	public sealed class ResourceTable
+	sealed class ResourceTable
 	{
 		static readonly Dictionary<string, string> folders = new Dictionary<string, string> {
 			{ "Animation", "anim" }, { "Array", "array" }, { "Drawable", "drawable" }, { "Id", "id" },
@@ -151,22 +151,20 @@ namespace StandIn
 	/// <summary>The device: the thread that calls its actions runs the app's UI meanwhile.</summary>
 	public sealed class Device
 	{
-		public static Device Instance { get; private set; }
-		public readonly Looper Looper = new Looper ();
-		public readonly string DataFolder;
-		public ResourceTable Resources { get; private set; }
+		internal static Device Instance { get; private set; }
+		internal readonly Looper Looper = new Looper ();
+		internal ResourceTable Resources { get; private set; }
 		public readonly List<Activity> Activities = new List<Activity> ();
 		public Activity CurrentActivity => Activities.LastOrDefault ();
 		/// <summary>Every toast shown, in order.</summary>
 		public readonly List<string> Toasts = new List<string> ();
 		int toastsShown;
-		public TimeSpan Limit = TimeSpan.FromSeconds (30);
+		readonly TimeSpan Limit = TimeSpan.FromSeconds (30);
 		internal readonly SharedPreferences Preferences;
 		internal readonly Application Application = new Application ();
 
 		public Device (string dataFolder)
 		{
-			DataFolder = dataFolder;
 			Directory.CreateDirectory (dataFolder);
 			Preferences = new SharedPreferences (Path.Combine (dataFolder, "shared_prefs.xml"));
 			Instance = this;

@@ -1,5 +1,5 @@
-// Stand-in for the Android support library (v4 fragments and ViewPager, design TabLayout) and
-// Google Maps, as far as the app calls them, run on StandIn.Device.
+// Stand-in for the Android platform: the support library (v4 fragments and ViewPager, design
+// TabLayout) and Google Maps, as far as the app calls them, run on StandIn.Device.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,7 +22,7 @@ namespace Android.Support.V4.App
 	{
 		public FragmentActivity Activity { get; internal set; }
 		public FragmentManager FragmentManager => Activity?.SupportFragmentManager;
-		public View View { get; private set; }
+		internal View View { get; private set; }
 
 		public virtual void OnCreate (Bundle savedInstanceState) { }
 		public virtual View OnCreateView (LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -103,7 +103,7 @@ namespace Android.Support.V4.View
 
 	public abstract class PagerAdapter : Java.Lang.Object
 	{
-		public const int PositionUnchanged = -1;
+		const int PositionUnchanged = -1;
 		public const int PositionNone = -2;
 		internal ViewPager Pager;
 
@@ -205,10 +205,9 @@ namespace Android.Gms.Maps.Model
 {
 	public class LatLng : Java.Lang.Object
 	{
-		public LatLng (double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
-		public double Latitude { get; }
-		public double Longitude { get; }
-		public override string ToString () => "(" + Latitude + ", " + Longitude + ")";
+		readonly double latitude, longitude;
+		public LatLng (double latitude, double longitude) { this.latitude = latitude; this.longitude = longitude; }
+		public override string ToString () => "(" + latitude + ", " + longitude + ")";
 	}
 
 	public class MarkerOptions : Java.Lang.Object
@@ -222,10 +221,9 @@ namespace Android.Gms.Maps.Model
 
 	public class Marker : Java.Lang.Object
 	{
+		internal readonly LatLng Position;
+		internal readonly string Title, Snippet;
 		internal Marker (MarkerOptions options) { Position = options.Position; Title = options.Title; Snippet = options.Snippet; }
-		public LatLng Position { get; }
-		public string Title { get; }
-		public string Snippet { get; }
 	}
 }
 
@@ -261,10 +259,10 @@ namespace Android.Gms.Maps
 	public class GoogleMap : Java.Lang.Object
 	{
 		public const int MapTypeNormal = 1;
-		public readonly List<Marker> Markers = new List<Marker> ();
+		internal readonly List<Marker> Markers = new List<Marker> ();
 		public int MapType { get; set; }
 		public UiSettings UiSettings { get; } = new UiSettings ();
-		public CameraUpdate Camera { get; private set; }
+		internal CameraUpdate Camera { get; private set; }
 
 		public Marker AddMarker (MarkerOptions options)
 		{
@@ -274,8 +272,6 @@ namespace Android.Gms.Maps
 		}
 
 		public void MoveCamera (CameraUpdate update) { Camera = update; }
-		public LatLng CameraTarget => Camera?.Target;
-		public float CameraZoom => Camera?.Zoom ?? 0;
 	}
 
 	public class SupportMapFragment : Fragment

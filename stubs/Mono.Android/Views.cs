@@ -16,7 +16,7 @@ namespace Android.Graphics
 
 namespace Android.Views
 {
-	public enum LayerType { None = 0, Software = 1, Hardware = 2 }
+	public enum LayerType { Software = 1 }
 
 	public class View : Java.Lang.Object
 	{
@@ -263,7 +263,7 @@ namespace Android.Webkit
 {
 	public class WebSettings : Java.Lang.Object
 	{
-		public enum PluginState { On, OnDemand, Off }
+		public enum PluginState { On }
 		public bool JavaScriptEnabled { get; set; }
 		public bool DomStorageEnabled { get; set; }
 		public void SetPluginState (PluginState state) { }
