@@ -25,6 +25,7 @@ namespace AndroidElectricity
         /// </summary>
         public string SPNameVal, BillDateVal, DueDateVal, MeterReadingVal, CurrentAmountVal, CurrentTaxVal, PreviousAmountVal, PreviousTaxVal, TotalOutstandingVal, readingDateVal;
         private System.Timers.Timer _aTimer;
+        private ProgressDialog progress;
         CRMAcountService ws;
         /// <summary>
         /// Must be set before OnCreate runs, because that is where the request is sent with this
@@ -39,10 +40,10 @@ namespace AndroidElectricity
             base.OnCreate(savedInstanceState);
 
             ws = new CRMAcountService();
-            using (ws)
             {
+                progress = ProgressDialog.Show(Activity, "", "Connecting to server...", true);
 
-                ws.Credentials = new NetworkCredential("SERVICE_USER", "SERVICE_PASSWORD", "http://auth.example");
+                ws.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 
                 // wait 15 seconds
                 _aTimer = new System.Timers.Timer(15000);
@@ -59,11 +60,10 @@ namespace AndroidElectricity
                 ws.GetBillCompleted += (sender, e) =>
             {
                 // The completed event may be raised off the UI thread. Dialogs, toasts and the
-                // adapter update all have to run on the UI thread.
-                Activity.RunOnUiThread(() =>
+                // adapter update all have to run on the UI thread. A fragment that has left its
+                // activity has nothing to show them on.
+                Activity?.RunOnUiThread(() =>
                 {
-                    var progress = ProgressDialog.Show(Activity, "", "Connecting to server...", true);
-
                     //Stop the timer since we got our response
                     var t = e.UserState as System.Timers.Timer;
                     if (t != null)
@@ -116,11 +116,11 @@ namespace AndroidElectricity
                             };
 
                         this.SPNameVal = bData.serviceProviderName;
-                        // Both halves of this range come from billDate, so it reads the same date
-                        // twice, e.g. "05 March 2016 - 05 March 2016".
-                        this.BillDateVal = bData.billDate.Value.ToString("dd MMMM yyyy") +" - "+ bData.billDate.Value.ToString("dd MMMM yyyy");
-                        // billDate and billDueDate are used through .Value, so a bill with either
-                        // one null throws here.
+                        // The range runs from the previous reading to the bill, e.g. "05 February
+                        // 2016 - 05 March 2016".
+                        this.BillDateVal = bData.previousMeterReadingDate.Value.ToString("dd MMMM yyyy") +" - "+ bData.billDate.Value.ToString("dd MMMM yyyy");
+                        // The dates are used through .Value, so a bill with any of them null throws
+                        // here.
                         this.DueDateVal = (bData.billDueDate.Value.ToString("dd / MM /yy"));
                         this.MeterReadingVal = bData.currentMeterReading.ToString() + ( " kWh" );
                         // The "0.00" format always gives two decimals, e.g. 12.5 becomes "$12.50".
@@ -146,9 +146,8 @@ namespace AndroidElectricity
                 });
             };
 
-                // Called inside the using block. The using disposes ws once the call has started,
-                // but the completion handler and the timer still use ws afterwards.
-                ws.GetBillAsync(accountNumber, null, true);
+                // The timer goes as the user state, so the completion handler stops it.
+                ws.GetBillAsync(accountNumber, null, true, _aTimer);
             }
 
         }
@@ -190,8 +189,8 @@ namespace AndroidElectricity
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread 15 seconds after OnCreate, because AutoReset is false and
-        /// the timer fires once. Abort makes the pending call complete with an error, and the
+        /// Runs on a thread-pool thread 15 seconds after OnCreate when the bill has not arrived by
+        /// then; AutoReset is false, so the timer fires once. Abort makes the pending call complete with an error, and the
         /// existing failure notice then shows.
         /// </summary>
         private void OnTimedEventCompleted(Object source, ElapsedEventArgs e)

@@ -154,8 +154,9 @@ namespace AndroidElectricity
 					// A null searchDate asks the service for the latest bill rather than one for a
 					// chosen date.
 					searchDate = null;
-					using( objCrmAccountService = new CRMAcountService() ) {
-						objCrmAccountService.Credentials = new NetworkCredential( "SERVICE_USER", "SERVICE_PASSWORD", "SERVICE_DOMAIN" );
+					objCrmAccountService = new CRMAcountService();
+					{
+						objCrmAccountService.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 						objectTimer = new Timer( Convert.ToDouble( 2000 ) );
 						objectTimer.AutoReset = true;
 						objectTimer.Elapsed += ( o, eventArgs ) => {
@@ -164,7 +165,7 @@ namespace AndroidElectricity
 						};
 						objectTimer.Enabled = true;
 						objCrmAccountService.GetBillCompleted += ObjCrmAccountService_GetBillCompleted;
-						objCrmAccountService.GetBillAsync( accountNumber, searchDate,false );
+						objCrmAccountService.GetBillAsync( accountNumber, searchDate,false, objectTimer );
 					}
 
 					return true;
@@ -220,9 +221,21 @@ namespace AndroidElectricity
 			// toasts and adapter are touched here.
 			RunOnUiThread( () => {
 				myProgress.Show();
-				if( e.checkSearchDateExistsResult ) {
-					using( objCrmAccountService = new CRMAcountService() ) {
-						objCrmAccountService.Credentials = new NetworkCredential( "SERVICE_USER", "SERVICE_PASSWORD", "SERVICE_DOMAIN" );
+				System.Timers.Timer timer = e.UserState as System.Timers.Timer;
+				if( timer != null ) {
+					timer.Enabled = false;
+					timer.Dispose();
+				}
+				if( e.Error != null ) {
+					objCrmAccountService.Abort();
+					if( myProgress != null ) {
+						myProgress.Dismiss();
+					}
+					Toast.MakeText( this, "Failed to load your account. Please try again later.", ToastLength.Long ).Show();
+				} else if( e.checkSearchDateExistsResult ) {
+					objCrmAccountService = new CRMAcountService();
+					{
+						objCrmAccountService.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 						objectTimer = new Timer( Convert.ToDouble( 5000 ) );
 						objectTimer.AutoReset = true;
 						objectTimer.Elapsed += ( o, eventArgs ) => {
@@ -230,18 +243,8 @@ namespace AndroidElectricity
 							throw new WebException( "Request Timeout" );
 						};
 						objectTimer.Enabled = true;
-						using( objCrmAccountService = new CRMAcountService() ) {
-							objCrmAccountService.Credentials = new NetworkCredential( "SERVICE_USER", "SERVICE_PASSWORD", "SERVICE_DOMAIN" );
-							objectTimer = new Timer( Convert.ToDouble( 5000 ) );
-							objectTimer.AutoReset = true;
-							objectTimer.Elapsed += ( o, eventArgs ) => {
-								objCrmAccountService.Abort();
-								throw new WebException( "Request Timeout" );
-							};
-							objectTimer.Enabled = true;
-							objCrmAccountService.GetBillCompleted += ObjCrmAccountService_GetBillCompleted;
-							objCrmAccountService.GetBillAsync( accountNumber, searchDate,true );
-						}
+						objCrmAccountService.GetBillCompleted += ObjCrmAccountService_GetBillCompleted;
+						objCrmAccountService.GetBillAsync( accountNumber, searchDate,true, objectTimer );
 					}
 				} else {
 					if( myProgress != null ) {
@@ -258,9 +261,7 @@ namespace AndroidElectricity
 				if( !myProgress.IsShowing ) {
 					myProgress.Show();
 				}
-				// The timer is only stopped when it arrives as the call's user state; the
-				// GetBillAsync calls shown pass no user state, so this branch relies on that
-				// argument being supplied.
+				// Each GetBillAsync call passes its timer as the user state, so it is stopped here.
 				System.Timers.Timer timer = e.UserState as System.Timers.Timer;
 				if( timer != null ) {
 					timer.Enabled = false;
@@ -302,10 +303,10 @@ namespace AndroidElectricity
 					billDetails.billDate = e.Result.billDate;
 					BillData billDetails2 = billDetails;
                     SPNameVal = billDetails2.serviceProviderName;
-                    // billDate is used for both ends of the range, so the label reads like "Mar
-                    // 05, 2020 - Mar 05, 2020"; .Value assumes billDate and billDueDate are always
-                    // set in a successful result.
-                    BillDateVal = billDetails2.billDate.Value.ToString( "MMM dd, yyyy" ) + " - " + billDetails2.billDate.Value.ToString( "MMM dd, yyyy" );
+                    // The range runs from the previous reading to the bill, e.g. "Feb 05, 2020 - Mar
+                    // 05, 2020"; .Value assumes both dates and billDueDate are always set in a
+                    // successful result.
+                    BillDateVal = billDetails2.previousMeterReadingDate.Value.ToString( "MMM dd, yyyy" ) + " - " + billDetails2.billDate.Value.ToString( "MMM dd, yyyy" );
 					DueDateVal = billDetails2.billDueDate.Value.ToString( "MMM dd, yyyy" );
 					// The unit and the "K" prefixes are fixed text appended to whatever the
 					// service returns, whatever service type is shown.
@@ -328,8 +329,9 @@ namespace AndroidElectricity
 			// DatePicker months are zero-based, so monthOfYear 0 becomes January here; for example
 			// a pick of (2020, 11, 5) gives December 5.
 			searchDate = new DateTime( year, monthOfYear + 1, dayOfMonth );
-			using( objCrmAccountService = new CRMAcountService() ) {
-				objCrmAccountService.Credentials = new NetworkCredential( "SERVICE_USER", "SERVICE_PASSWORD", "SERVICE_DOMAIN" );
+			objCrmAccountService = new CRMAcountService();
+			{
+				objCrmAccountService.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 				objectTimer = new Timer( Convert.ToDouble( 5000 ) );
 				objectTimer.AutoReset = true;
 				objectTimer.Elapsed += ( o, eventArgs ) => {
@@ -341,7 +343,7 @@ namespace AndroidElectricity
 				// This only checks that a bill exists for searchDate; the bill itself is requested
 				// from objCrmAccountService_checkSearchDateExistsCompleted when the answer is
 				// true.
-				objCrmAccountService.checkSearchDateExistsAsync( accountNumber, searchDate, true );
+				objCrmAccountService.checkSearchDateExistsAsync( accountNumber, searchDate, true, objectTimer );
 			}
 		}
 

@@ -35,9 +35,8 @@ namespace AndroidElectricity
                RunOnUiThread(()=>{
 						service = new services.electricity.com.om.CRMAcountService ();
             
-					using (service)
 					{
-						service.Credentials = new NetworkCredential("ws_user", "PASSWORD_PLACEHOLDER", "203.0.113.10");
+						service.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 
 						//start timeout timer just before async call.
 						timer = new System.Timers.Timer(40000);
@@ -54,9 +53,9 @@ namespace AndroidElectricity
 
 						//attach an event handler before calling async method
 						service.checkUserExistsCompleted += new services.electricity.com.om.checkUserExistsCompletedEventHandler(service_checkUserExistsCompleted);
-						// No user state is passed, so e.UserState in the handler is null and the
-						// timer-cancel block there does not run for this call.
-						service.checkUserExistsAsync(accountNumber.Text);
+						// The timer goes as the user state, so the handler's timer-cancel block
+						// stops it.
+						service.checkUserExistsAsync(accountNumber.Text, timer);
 					}
 				});
 			};
@@ -98,9 +97,8 @@ namespace AndroidElectricity
 					// A new service object is created for each step, and the service field is
 					// pointed at it, so later Abort calls reach the latest one.
 					service = new services.electricity.com.om.CRMAcountService();
-					using (service)
 					{
-						service.Credentials = new NetworkCredential("ws_user", "PASSWORD_PLACEHOLDER", "203.0.113.10");
+						service.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 
 						//start timeout timer just before async call.
 						t = new System.Timers.Timer(40000);
@@ -116,7 +114,7 @@ namespace AndroidElectricity
 						//attach an event handler before calling async method
 						//See if this account has already been reset.
 						service.FirstLoginCompleted += new services.electricity.com.om.FirstLoginCompletedEventHandler(service_FirstLoginCompleted);
-						service.FirstLoginAsync(accountNumber.Text);
+						service.FirstLoginAsync(accountNumber.Text, t);
 					}
 				}
 				else{
@@ -167,9 +165,8 @@ namespace AndroidElectricity
 				else{
 
 					service = new services.electricity.com.om.CRMAcountService();
-					using (service)
 					{
-						service.Credentials = new NetworkCredential("ws_user", "PASSWORD_PLACEHOLDER", "203.0.113.10");
+						service.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 
 						//start timeout timer just before async call.
 						t = new System.Timers.Timer(40000);
@@ -186,7 +183,7 @@ namespace AndroidElectricity
 						service.verifyCredentialsforPasswordResetCompleted += new services.electricity.com.om.verifyCredentialsforPasswordResetCompletedEventHandler(service_verifyCredentialsforPasswordResetCompleted);
 						// All three entered values go to the server together; only a result of 1
 						// counts as a match.
-						service.verifyCredentialsforPasswordResetAsync(accountNumber.Text, residentID.Text, phoneNum.Text);
+						service.verifyCredentialsforPasswordResetAsync(accountNumber.Text, residentID.Text, phoneNum.Text, t);
 					}
 				}
 			});

@@ -44,7 +44,8 @@ namespace AndroidElectricity
             FindViewById<Button>(Resource.Id.btnForgotPassword).Click += btnForgotPassword_Click;
             FindViewById<Button>(Resource.Id.btnAccHelp).Click += btnAccHelp_Click;
 
-            // onCompletedLogin saves these for "remember me", or empties them.
+            // onCompletedLogin saves the account number for "remember me", or empties it; the
+            // password is never kept, so its field comes back empty.
             ISharedPreferences preferences = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(this.ApplicationContext);
             acctNumText.Text = preferences.GetString(@"AcctNumText", "");
             passNumText.Text = preferences.GetString(@"PasswordkNumText", "");
@@ -82,9 +83,9 @@ namespace AndroidElectricity
         {
             Dialog = ProgressDialog.Show(this, "", @" Checking Account Number    ...  ", true);
 
-			using (service = new CRMAcountService ())
+			service = new CRMAcountService ();
 			{
-				service.Credentials = new NetworkCredential (@"<username>", @"<password>", @"<domain>");
+				service.Credentials = new NetworkCredential (Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 
 				aTimer = new System.Timers.Timer(4000);
 				aTimer.AutoReset = false;
@@ -92,7 +93,7 @@ namespace AndroidElectricity
 				aTimer.Enabled = true;
 
 				service.checkUserExistsCompleted += service_checkUserExistsCompleted;
-				service.checkUserExistsAsync (acctNumText.Text);
+				service.checkUserExistsAsync (acctNumText.Text, aTimer);
 			}
         }
 
@@ -178,16 +179,16 @@ namespace AndroidElectricity
 
                 if (e.checkUserExistsResult)
                 {
-                    using (service = new CRMAcountService())
+                    service = new CRMAcountService();
                     {
-                        service.Credentials = new NetworkCredential(@"<username>", @"<password>", @"<domain>");
+                        service.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
                         timer = new System.Timers.Timer(4000);
                         timer.AutoReset = false;
                         timer.Elapsed += ATimer_Elapsed;
                         timer.Enabled = true;
 
 
-                        service.getServiceProviderIDAsync(acctNumText.Text);
+                        service.getServiceProviderIDAsync(acctNumText.Text, timer);
 
                         service.getServiceProviderIDCompleted += Service_getServiceProviderIDCompleted;
                     }
@@ -244,14 +245,15 @@ namespace AndroidElectricity
 				}
                 serviceProviderId = e.getServiceProviderIDResult;
 
-				using (service = new CRMAcountService()) {
-					service.Credentials = new NetworkCredential(@"<username>", @"<password>", @"<domain>");
+				service = new CRMAcountService();
+				{
+					service.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 					timer = new System.Timers.Timer(4000);
 					timer.AutoReset = false;
 					timer.Elapsed += ATimer_Elapsed;
 					timer.Enabled = true;
 					service.verifyCredentialsCompleted += Service_verifyCredentialsCompleted;
-					service.verifyCredentialsAsync (acctNumText.Text, passNumText.Text);
+					service.verifyCredentialsAsync (acctNumText.Text, passNumText.Text, timer);
 				}
 			
 
@@ -311,7 +313,7 @@ namespace AndroidElectricity
 
 
 					editor.PutString (@"AcctNumText", acctNumText.Text);
-					editor.PutString (@"PasswordkNumText", passNumText.Text);
+					editor.PutString (@"PasswordkNumText", "");
 
 					editor.Commit ();
 				} else if (!rememberMeCheckBox.Checked) {

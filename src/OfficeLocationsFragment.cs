@@ -41,12 +41,12 @@ namespace AndroidElectricity
 
             countControl = 0;
 
-            using (service = new CRMAcountService())
+            service = new CRMAcountService();
             {
-                service.Credentials = new NetworkCredential("SERVICE_USER", "SERVICE_PASSWORD", "SERVICE_DOMAIN");
+                service.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 
-                // Fires once after 12000 ms (12 s), since AutoReset is false. It aborts every
-                // pending call on the shared service.
+                // Fires once after 12000 ms (12 s), since AutoReset is false, unless the X result
+                // has stopped it. It aborts every pending call on the shared service.
                 timer = new Timer(12000);
                 timer.AutoReset = false;
                 timer.Elapsed += delegate {
@@ -58,12 +58,12 @@ namespace AndroidElectricity
 
                 timer.Enabled = true;
 
-                // Each += adds another handler. If the same event is subscribed again later, one
-                // completion runs the handler once per subscription. Each call has a user state
-                // of its own: the proxy refuses a call while another one with the same state is
-                // outstanding.
+                // Each += adds another handler, so each event is subscribed here only. Each call
+                // has a user state of its own: the proxy refuses a call while another one with the
+                // same state is outstanding. The first one carries the timer, which its handler
+                // stops.
                 service.getXLocationDataCompleted += new getXLocationDataCompletedEventHandler(XLocationDataCompleted);
-                service.getXLocationDataAsync(accountNumber, new object());
+                service.getXLocationDataAsync(accountNumber, timer);
 
                 service.getYLocationDataCompleted += new getYLocationDataCompletedEventHandler(YLocationDataCompleted);
                 service.getYLocationDataAsync(accountNumber, new object());
@@ -129,9 +129,9 @@ namespace AndroidElectricity
                         officeMarker.SetSnippet("Telephone: " + PhoneNumber[i]);
                         Marker f1 = googleMap.AddMarker(officeMarker);
                     }
-                    // Centres on the first office at zoom 15. If the result arrays are empty,
-                    // index 0 throws here.
-                    googleMap.MoveCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(lat[0], lon[0]), 15f));
+                    // Centres on the first office at zoom 15, when there is one.
+                    if (lat.Length > 0)
+                        googleMap.MoveCamera(CameraUpdateFactory.NewLatLngZoom(new LatLng(lat[0], lon[0]), 15f));
                 }
             }
 
@@ -140,7 +140,7 @@ namespace AndroidElectricity
         private void XLocationDataCompleted(object sender, getXLocationDataCompletedEventArgs e)
         {
             // This is called on the ui thread
-            Activity.RunOnUiThread(delegate
+            Activity?.RunOnUiThread(delegate
             {
                 // The dialog is only created when the X result arrives. Handlers that complete
                 // earlier find progress null and skip Dismiss.
@@ -198,10 +198,10 @@ namespace AndroidElectricity
                     // above is discarded.
                     lon = e.Result;
                     countControl = countControl + 1;
-                    // countControl is shared by all four handlers. The map is drawn as soon as any
-                    // three successful completions have been counted, whichever they are. It is
-                    // then reset to 0, so later completions start a new count.
-                    if (countControl == 3)
+                    // countControl is shared by all four handlers. The map is drawn once all four
+                    // results have arrived. It is then reset to 0, so later completions start a new
+                    // count.
+                    if (countControl == 4)
                     {
                         countControl = 0;
                         if (progress != null)
@@ -219,7 +219,7 @@ namespace AndroidElectricity
         private void YLocationDataCompleted(object sender, getYLocationDataCompletedEventArgs e)
         {
             // This is called on the ui thread
-            Activity.RunOnUiThread(delegate
+            Activity?.RunOnUiThread(delegate
             {
                 // Same timer handling as the X handler.
                 Timer t = e.UserState as Timer;
@@ -270,15 +270,9 @@ namespace AndroidElectricity
                     // above is discarded.
                     lat = e.Result;
 
-                    // This subscribes the name handler again and sends another name request.
-                    // Together with the subscription in OnCreate, each name completion after this
-                    // runs the handler more than once and raises countControl each time.
-                    service.getLocationEnglishNameCompleted += new getLocationEnglishNameCompletedEventHandler(LocationEnglishNameCompleted);
-                    service.getLocationEnglishNameAsync(accountNumber, new object());
-
-                    // Counts toward the same shared total of three as the other handlers.
+                    // Counts toward the same shared total of four as the other handlers.
                     countControl = countControl + 1;
-                    if (countControl == 3)
+                    if (countControl == 4)
                     {
                         countControl = 0;
                         if (progress != null)
@@ -295,7 +289,7 @@ namespace AndroidElectricity
         private void LocationEnglishNameCompleted(object sender, getLocationEnglishNameCompletedEventArgs e)
         {
             // This is called on the ui thread
-            Activity.RunOnUiThread(delegate
+            Activity?.RunOnUiThread(delegate
             {
                 Timer t = e.UserState as Timer;
                 if (t != null)
@@ -344,14 +338,9 @@ namespace AndroidElectricity
                     // above is discarded.
                     Address = e.Result;
 
-                    // This subscribes the phone handler again and sends another phone request.
-                    // Every phone completion then runs the handler once per subscription.
-                    service.getLocationPhoneNumberCompleted += new getLocationPhoneNumberCompletedEventHandler(LocationPhoneNumberCompleted);
-                    service.getLocationPhoneNumberAsync(accountNumber, new object());
-
-                    // Counts toward the same shared total of three as the other handlers.
+                    // Counts toward the same shared total of four as the other handlers.
                     countControl = countControl + 1;
-                    if (countControl == 3)
+                    if (countControl == 4)
                     {
                         countControl = 0;
                         if (progress != null)
@@ -370,7 +359,7 @@ namespace AndroidElectricity
         private void LocationPhoneNumberCompleted(object sender, getLocationPhoneNumberCompletedEventArgs e)
         {
             // This is called on the ui thread
-            Activity.RunOnUiThread(delegate
+            Activity?.RunOnUiThread(delegate
             {
                 Timer t = e.UserState as Timer;
                 if (t != null)
@@ -420,9 +409,8 @@ namespace AndroidElectricity
                     PhoneNumber = e.Result;
 
                     countControl = countControl + 1;
-                    // Reaching three here draws the map even if other results have not yet
-                    // arrived. OnMapReady skips drawing while any array is still null.
-                    if (countControl == 3)
+                    // Reaching four here means every result has arrived.
+                    if (countControl == 4)
                     {
                         countControl = 0;
                         if (progress != null)

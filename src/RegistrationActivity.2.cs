@@ -12,15 +12,15 @@ namespace AndroidElectricity
 		void startRegistration ()
 		{
 			progress = ProgressDialog.Show (this, "", "Checking account number...", true);
-			using (crmService = new services.electricity.com.om.CRMAcountService ())
+			crmService = new services.electricity.com.om.CRMAcountService ();
 			{
-				crmService.Credentials = new System.Net.NetworkCredential ("YOUR_USERNAME", "YOUR_PASSWORD", "CRMApp");
+				crmService.Credentials = new System.Net.NetworkCredential (Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 				timer = new System.Timers.Timer (60000);
 				timer.AutoReset = false;
 				timer.Elapsed += requestTimeoutElapsed;
 				timer.Enabled = true;
 				crmService.checkUserExistsCompleted += CheckUserExistsCompleted;
-				crmService.checkUserExistsAsync (accountNumber.Text);
+				crmService.checkUserExistsAsync (accountNumber.Text, timer);
 			}
 		}
 	}

@@ -89,9 +89,9 @@ namespace AndroidElectricity
 				{
 					// This replaces the field, so the handlers that follow call Abort and
 					// sendKeyInSMSAsync on this instance, not the one that ran checkUserExists.
-					using (crmService = new services.electricity.com.om.CRMAcountService())
+					crmService = new services.electricity.com.om.CRMAcountService();
 					{
-						crmService.Credentials = new System.Net.NetworkCredential("YOUR_USERNAME", "YOUR_PASSWORD", "CRMApp");
+						crmService.Credentials = new System.Net.NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 						// One-shot 1000 ms timer; with AutoReset false it fires at most once.
 						timer = new System.Timers.Timer(1000);
 						timer.AutoReset = false;
@@ -101,7 +101,7 @@ namespace AndroidElectricity
 						// The handler is attached before the async call so the completion cannot
 						// be raised with no subscriber.
 						crmService.generateMobilePasswordCompleted+=generateMobilePasswordCompleted;
-						crmService.generateMobilePasswordAsync(accountNumber.Text);
+						crmService.generateMobilePasswordAsync(accountNumber.Text, timer);
 					}
 				}
 				else
@@ -117,8 +117,8 @@ namespace AndroidElectricity
 		void generateMobilePasswordCompleted(object sender, services.electricity.com.om.generateMobilePasswordCompletedEventArgs e)
 		{
 			RunOnUiThread (() => {
-				// Null here, since generateMobilePasswordAsync is called without a user state, so
-				// the timer block is skipped.
+				// generateMobilePasswordAsync passes its timer as the user state, so it is stopped
+				// here, before the SMS request.
 				System.Timers.Timer timer = e.UserState as System.Timers.Timer;
 				if (timer != null) {
 					timer.Enabled = false;
@@ -169,8 +169,8 @@ namespace AndroidElectricity
 		void sendKeyInSMSCompleted(object sender, services.electricity.com.om.sendKeyInSMSCompletedEventArgs e)
 		{
 			RunOnUiThread (() => {
-				// sendKeyInSMSAsync is also called without a user state, so this is null and
-				// nothing is disposed.
+				// sendKeyInSMSAsync is called without a user state, so this is null and nothing
+				// is disposed.
 				System.Timers.Timer timer = e.UserState as System.Timers.Timer;
 				if (timer != null) {
 					timer.Enabled = false;

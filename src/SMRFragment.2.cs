@@ -16,7 +16,7 @@ namespace AndroidElectricity
             myProgress = ProgressDialog.Show(Activity, "", "Submitting meter reading...", true);
 
             objService = new CRMAcountService();
-            objService.Credentials = new NetworkCredential(GetString(Resource.String.webserviceuser), GetString(Resource.String.webservicepass), GetString(Resource.String.webservicedomain));
+            objService.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
 
             timer = new System.Timers.Timer(20000);
             timer.AutoReset = false;

@@ -74,7 +74,7 @@ namespace AndroidElectricity
         { 
             // Service completion can arrive off the UI thread, and the dialog and toast calls
             // below must run on it.
-            Activity.RunOnUiThread(() => {
+            Activity?.RunOnUiThread(() => {
                 // The request is expected to carry its timeout timer as user state; stopping and
                 // disposing it here keeps the elapsed handler from aborting a request that has
                 // already finished.

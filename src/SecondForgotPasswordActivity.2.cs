@@ -26,7 +26,7 @@ namespace AndroidElectricity
             }
             progress = ProgressDialog.Show(this, "", GetString(Resource.String.progressloadingdatatext), true);
             Service = new CRMAcountService();
-            Service.Credentials = new NetworkCredential(GetString(Resource.String.webserviceuser), GetString(Resource.String.webservicepass), GetString(Resource.String.webservicedomain));
+            Service.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
             _timeOutTimer = new Timer(60000);
             _timeOutTimer.AutoReset = false;
             _timeOutTimer.Elapsed += _timeOutExpired_EventHandler;

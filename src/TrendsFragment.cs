@@ -50,28 +50,28 @@ namespace AndroidElectricity
                     "<meta http-equiv=\"expires\" content=\"Tue, 01 Jan 1980 1:00:00 GMT\" />" +
                     "<meta http-equiv=\"pragma\" content=\"no-cache\" />" +
                     "<meta name=\"viewport\" content=\"width=device-width, initial-scale=1.0\">" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/jquery.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/totem.player.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/totem.button.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/ScreenTest/Totem.graph.js\"></script>" +
-                    "<link rel=\"stylesheet\" href=\"http://assets.example:9080/Electricity/css/cssTotem/totem.button.css\">" +
-                    "<link href=\"http://assets.example:9080/Electricity/css/customer.css\" rel=\"stylesheet\" type=\"text/css\"/>" +
-                    "<link href=\"http://assets.example:9080/Electricity/css/cssTotem/totem.header.css\" rel=\"stylesheet\">" +
-                    "<link href=\"http://assets.example:9080/Electricity/css/cssTotem/totem.main.db.css\" rel=\"stylesheet\">" +" " +
-                    "<link href=\"http://assets.example:9080/Electricity/css/cssTotem/buttonStyle.css\" rel=\"stylesheet\">" +
-                    "<link href=\"http://assets.example:9080/Electricity/css/grid.css\" rel=\"stylesheet\">" +
-                    "<link href=\"http://assets.example:9080/Electricity/css/custom.css\" rel=\"stylesheet\" type=\"text/css\">" +
-                    "<link href=\"http://assets.example:9080/Electricity/css/bootstrap.min.css\" rel=\"stylesheet\" type=\"text/css\">" +
-                    "<link href=\"http://assets.example:9080/Electricity/css/trendStyle.css\" rel=\"stylesheet\">" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/cardHolder/cardHolder9.1.1.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/cardHolder/cardUtils.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/jquery.smooth-scroll.min.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/totem-main-menu.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/totem_functions.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/TrendScreenjs/jquery.ui.touch-punch.min.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/TrendScreenjs/modernizr.custom.40369.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/TrendScreenjs/highcharts.js\"></script>" +
-                    "<script src=\"http://assets.example:9080/Electricity/js/myGraph.js\"></script>";
+                    "<script src=\"https://assets.example:9080/Electricity/js/jquery.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/totem.player.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/totem.button.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/ScreenTest/Totem.graph.js\"></script>" +
+                    "<link rel=\"stylesheet\" href=\"https://assets.example:9080/Electricity/css/cssTotem/totem.button.css\">" +
+                    "<link href=\"https://assets.example:9080/Electricity/css/customer.css\" rel=\"stylesheet\" type=\"text/css\"/>" +
+                    "<link href=\"https://assets.example:9080/Electricity/css/cssTotem/totem.header.css\" rel=\"stylesheet\">" +
+                    "<link href=\"https://assets.example:9080/Electricity/css/cssTotem/totem.main.db.css\" rel=\"stylesheet\">" +" " +
+                    "<link href=\"https://assets.example:9080/Electricity/css/cssTotem/buttonStyle.css\" rel=\"stylesheet\">" +
+                    "<link href=\"https://assets.example:9080/Electricity/css/grid.css\" rel=\"stylesheet\">" +
+                    "<link href=\"https://assets.example:9080/Electricity/css/custom.css\" rel=\"stylesheet\" type=\"text/css\">" +
+                    "<link href=\"https://assets.example:9080/Electricity/css/bootstrap.min.css\" rel=\"stylesheet\" type=\"text/css\">" +
+                    "<link href=\"https://assets.example:9080/Electricity/css/trendStyle.css\" rel=\"stylesheet\">" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/cardHolder/cardHolder9.1.1.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/cardHolder/cardUtils.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/jquery.smooth-scroll.min.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/totem-main-menu.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/totem_functions.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/TrendScreenjs/jquery.ui.touch-punch.min.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/TrendScreenjs/modernizr.custom.40369.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/TrendScreenjs/highcharts.js\"></script>" +
+                    "<script src=\"https://assets.example:9080/Electricity/js/myGraph.js\"></script>";
 
 
         public TrendsFragment()
@@ -84,9 +84,9 @@ namespace AndroidElectricity
         {
             base.OnCreate(savedInstanceState);
             progressDialog = ProgressDialog.Show(Activity, "", GetString(Resource.String.progressloadingdatatext), true);
-            using (crmAccountServices = new CRMAcountService())
+            crmAccountServices = new CRMAcountService();
             {
-                crmAccountServices.Credentials = new NetworkCredential(GetString(Resource.String.webserviceuser), GetString(Resource.String.webservicepass), GetString(Resource.String.webservicedomain));
+                crmAccountServices.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
                 t = new System.Timers.Timer(ConstantInfo.APP_TIMEOUT);
                 t.AutoReset = true;
                 t.Elapsed += new System.Timers.ElapsedEventHandler(
@@ -99,7 +99,8 @@ namespace AndroidElectricity
                 t.Enabled = true;
                 counter = 0;
                 crmAccountServices.getConsumptionTrendCompleted += new getConsumptionTrendCompletedEventHandler(CRMAccountservicesOngetConsumptionTrendCompleted);
-                crmAccountServices.getConsumptionTrendAsync(accountNumber);
+                // The timer goes with the first request, whose handler stops it.
+                crmAccountServices.getConsumptionTrendAsync(accountNumber, t);
 
                 crmAccountServices.getBillTrendDatesCompleted += new getBillTrendDatesCompletedEventHandler(CRMAccountservicesOngetBillTrendDatesCompleted);
                 crmAccountServices.getBillTrendDatesAsync(accountNumber);
@@ -158,7 +159,7 @@ namespace AndroidElectricity
         }
         private void CRMAccountservicesOngetConsumptionTrendCompleted(object sender, getConsumptionTrendCompletedEventArgs e)
         {
-            Activity.RunOnUiThread(() =>
+            Activity?.RunOnUiThread(() =>
             {
                     var myTimer = e.UserState as System.Timers.Timer; // might fire while UI thread has been disposed or during closing
                     if (myTimer != null)
@@ -197,14 +198,12 @@ namespace AndroidElectricity
                     yearly2 = e.Result[19].ToString();
                     monthly3 = e.Result[20].ToString();
                     LoadData();
-                    crmAccountServices.getBillTrendDatesCompleted += new getBillTrendDatesCompletedEventHandler(CRMAccountservicesOngetBillTrendDatesCompleted);
-                    crmAccountServices.getBillTrendDatesAsync(accountNumber);
                 }
             });
         }
         private void CRMAccountservicesOngetBillTrendDatesCompleted(object sender, getBillTrendDatesCompletedEventArgs e)
         {
-            Activity.RunOnUiThread(() =>
+            Activity?.RunOnUiThread(() =>
             {
                     var myTimer = e.UserState as System.Timers.Timer; // might fire while UI thread has been disposed or during closing
                     if (myTimer != null)

@@ -31,12 +31,16 @@ namespace CrmService
 		}
 
 		readonly Dictionary<string, Account> accounts;
-		readonly List<XElement> offices;
+		/// <summary>The offices every account is shown; a test may change them.</summary>
+		public readonly List<XElement> Offices;
 		readonly Random random = new Random ();
 		HttpListener listener;
 
 		/// <summary>The SMS the gateway part sent: phone and key.</summary>
 		public readonly List<KeyValuePair<string, string>> SentSms = new List<KeyValuePair<string, string>> ();
+
+		/// <summary>Milliseconds an operation waits before it answers, by its name: a slow network for tests.</summary>
+		public readonly Dictionary<string, int> Delays = new Dictionary<string, int> ();
 
 		public CrmServer (string dataFile)
 		{
@@ -49,7 +53,7 @@ namespace CrmService
 			}).ToDictionary (a => a.Number);
 			foreach (var account in accounts.Values)
 				account.LatestReading = (double)account.Bills.Last ().Attribute ("currentReading");
-			offices = data.Elements ("office").ToList ();
+			Offices = data.Elements ("office").ToList ();
 		}
 
 		public void Start (string prefix)
@@ -85,6 +89,9 @@ namespace CrmService
 			int status = 200;
 			try {
 				var request = XDocument.Load (context.Request.InputStream).Root.Element (Soap + "Body").Elements ().First ();
+				int delay;
+				if (Delays.TryGetValue (request.Name.LocalName, out delay))
+					Thread.Sleep (delay);
 				lock (accounts)
 					answer = new XElement (Tempuri + (request.Name.LocalName + "Response"), Answer (request));
 			} catch (Exception e) when (e is SoapFault || e is XmlException || e is InvalidOperationException) {
@@ -143,13 +150,13 @@ namespace CrmService
 			case "GetBill":
 				return Bill (op, Known (p ("num")), DateParam (request, "date"));
 			case "getXLocationData":
-				return List (op, "double", offices.Select (o => (string)o.Attribute ("longitude")));
+				return List (op, "double", Offices.Select (o => (string)o.Attribute ("longitude")));
 			case "getYLocationData":
-				return List (op, "double", offices.Select (o => (string)o.Attribute ("latitude")));
+				return List (op, "double", Offices.Select (o => (string)o.Attribute ("latitude")));
 			case "getLocationEnglishName":
-				return List (op, "string", offices.Select (o => (string)o.Attribute ("name")));
+				return List (op, "string", Offices.Select (o => (string)o.Attribute ("name")));
 			case "getLocationPhoneNumber":
-				return List (op, "string", offices.Select (o => (string)o.Attribute ("phone")));
+				return List (op, "string", Offices.Select (o => (string)o.Attribute ("phone")));
 			case "submitMeterReading2": {
 				var account = Find (p ("accountN"));
 				var reading = p ("reading");

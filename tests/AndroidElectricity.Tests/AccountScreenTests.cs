@@ -10,7 +10,7 @@ namespace AndroidElectricity.Tests
 		{
 			var screen = SignIn ("1001", "Light2024");
 
-			Assert.Contains ("txtBillDate [TextView] \"05 November 2026 - 05 November 2026\"", screen);
+			Assert.Contains ("txtBillDate [TextView] \"05 October 2026 - 05 November 2026\"", screen);
 			Assert.Contains ("txtDueDate [TextView] \"25 / 11 /26\"", screen);
 			Assert.Contains ("txtMeterReading [TextView] \"10790 kWh\"", screen);
 			Assert.Contains ("txtCurAmount [TextView] \"$19.25\"", screen);
@@ -27,7 +27,7 @@ namespace AndroidElectricity.Tests
 			Device.Menu ("TodaysBillMenuItem");
 			var screen = Device.Screen ();
 
-			Assert.Contains ("txtBillDate [TextView] \"Nov 05, 2026 - Nov 05, 2026\"", screen);
+			Assert.Contains ("txtBillDate [TextView] \"Oct 05, 2026 - Nov 05, 2026\"", screen);
 			Assert.Contains ("txtPreAmount [TextView] \"K4.5\"", screen);
 			Assert.Contains ("txtToatlAmount [TextView] \"K24.93\"", screen);
 		}
@@ -42,12 +42,40 @@ namespace AndroidElectricity.Tests
 			Device.Menu ("ChangeBillingPeriodMenuItem");
 			Device.Date (2025, 9, 20);
 			var none = Device.Screen ();
+			Service.Stop ();
+			Device.Menu ("ChangeBillingPeriodMenuItem");
+			Device.Date (2026, 10, 20);
+			var down = Device.Screen ();
 
-			Assert.Contains ("txtBillDate [TextView] \"Sep 05, 2026 - Sep 05, 2026\"", september);
+			Assert.Contains ("txtBillDate [TextView] \"Aug 05, 2026 - Sep 05, 2026\"", september);
 			Assert.Contains ("txtMeterReading [TextView] \"10250 kWh\"", september);
 			Assert.Contains ("[toast] No bill for this date.", none);
-			Assert.Contains ("txtBillDate [TextView] \"Sep 05, 2026 - Sep 05, 2026\"", none);
+			Assert.Contains ("txtBillDate [TextView] \"Aug 05, 2026 - Sep 05, 2026\"", none);
 			Assert.DoesNotContain ("[dialog]", none);
+			Assert.Contains ("[toast] Failed to load your account. Please try again later.", down);
+			Assert.DoesNotContain ("[dialog]", down);
+		}
+
+		[Fact]
+		public void BillRequests_OnASlowService_AreNotCutByTheTimeoutsOfEarlierRequests ()
+		{
+			// Each request answers within its own 5 s timeout (Today's Bill: 2 s), but the three
+			// together outlast the timers of the earlier ones.
+			SignIn ("1001", "Light2024");
+			Device.Menu ("TodaysBillMenuItem");
+			Service.Delays ["checkSearchDateExists"] = 3000;
+			Service.Delays ["GetBill"] = 3500;
+			Device.Menu ("ChangeBillingPeriodMenuItem");
+			Device.Date (2026, 10, 20);
+			var october = Device.Screen ();
+			Service.Delays.Remove ("GetBill");
+			Device.Menu ("ChangeBillingPeriodMenuItem");
+			Device.Date (2026, 9, 20);
+			var september = Device.Screen ();
+
+			Assert.Contains ("txtMeterReading [TextView] \"10530 kWh\"", october);
+			Assert.Contains ("txtMeterReading [TextView] \"10250 kWh\"", september);
+			Assert.DoesNotContain ("[toast]", october + september);
 		}
 
 		[Fact]

@@ -46,7 +46,19 @@ namespace AndroidElectricity.Tests
 		}
 
 		[Fact]
-		public void RememberMe_FillsTheFieldsOnlyAfterASignInWithItChecked ()
+		public void SignIn_WithStepsThatTogetherTakeLongerThanOneTimeout_OpensTheAccountScreen ()
+		{
+			// Each step answers within its own 4 s timeout; an earlier step's timer must not cut a later one.
+			Service.Delays ["getServiceProviderID"] = 2200;
+			Service.Delays ["verifyCredentials"] = 2200;
+
+			SignIn ("1001", "Light2024");
+
+			Assert.Equal ("DisplayDataActivity", Activity);
+		}
+
+		[Fact]
+		public void RememberMe_FillsTheAccountNumberOnlyAfterASignInWithItChecked_AndNeverThePassword ()
 		{
 			SignIn ("1001", "Light2024", rememberMe: true);
 			Restart ();
@@ -57,7 +69,7 @@ namespace AndroidElectricity.Tests
 			var forgotten = Device.Screen ();
 
 			Assert.Contains ("acctNumText [EditText] \"1001\"", remembered);
-			Assert.Contains ("passNumText [EditText] \"Light2024\"", remembered);
+			Assert.Contains ("passNumText [EditText] \"\"", remembered);
 			Assert.Contains ("rememberMeCheckBox [CheckBox] \"Remember me\" [x]", remembered);
 			Assert.Contains ("acctNumText [EditText] \"\"", forgotten);
 			Assert.Contains ("passNumText [EditText] \"\"", forgotten);

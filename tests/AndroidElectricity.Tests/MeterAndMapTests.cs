@@ -36,19 +36,25 @@ namespace AndroidElectricity.Tests
 		}
 
 		[Fact]
-		public void OfficeMap_HasAMarkerPerOfficeAndTheCameraOnTheFirst ()
+		public void OfficeMap_HasOneMarkerPerOfficeAndTheCameraOnTheFirst_AndNoMarkerWithoutOffices ()
 		{
 			SignIn ("1001", "Light2024");
-
 			Device.Tab (2);
 			var lines = Device.Screen ().Split ('\n').Select (l => l.Trim ()).ToList ();
+			Device.Menu ("LogOutMenuItem");
+			Service.Offices.Clear ();
+			SignIn ("1001", "Light2024");
+			Device.Tab (2);
+			var none = Device.Screen ();
 
 			Assert.Contains ("map: type 1, camera (23.588, 58.3829) zoom 15", lines);
-			var markers = lines.Where (l => l.StartsWith ("marker ")).Select (l => l.Split (new [] { " (", "placed" }, System.StringSplitOptions.None) [1]).ToList ();
 			Assert.Equal (new [] {
-				"23.588, 58.3829) \"Riverton Central Office\" \"Telephone: 96824001100\"",
-				"23.62, 58.5922) \"Harbour Road Office\" \"Telephone: 96824002200\"",
-				"24.347, 56.709) \"Hillside Customer Centre\" \"Telephone: 96826003300\"" }, markers);
+				"marker (23.588, 58.3829) \"Riverton Central Office\" \"Telephone: 96824001100\"",
+				"marker (23.62, 58.5922) \"Harbour Road Office\" \"Telephone: 96824002200\"",
+				"marker (24.347, 56.709) \"Hillside Customer Centre\" \"Telephone: 96826003300\"" }, lines.Where (l => l.StartsWith ("marker ")));
+			Assert.Contains ("map: type 1", none);
+			Assert.DoesNotContain ("marker", none);
+			Assert.DoesNotContain ("[dialog]", none);
 		}
 	}
 }

@@ -59,6 +59,18 @@ namespace AndroidElectricity.Tests
 		}
 
 		[Fact]
+		public void SignUpPage1_WithAnSmsSlowerThanTheKeysTimeout_StillSendsIt ()
+		{
+			// The key's 1 s timeout covers generating the key, not the SMS after it.
+			Service.Delays ["sendKeyInSMS"] = 1500;
+
+			var screen = SignUpPage1 ("1002", "96899887766");
+
+			Assert.Contains (Congratulation, screen);
+			Assert.Single (Service.SentSms);
+		}
+
+		[Fact]
 		public void SignUpPage1_EndsInItsToastOrAlert_ForAnUnknownAccountOrAnotherPhone_WhichHandsTheAccountOn ()
 		{
 			var unknown = SignUpPage1 ("4711", "96899887766");
