@@ -190,8 +190,8 @@ namespace AndroidElectricity
 
         /// <summary>
         /// Runs on a thread-pool thread 15 seconds after OnCreate when the bill has not arrived by
-        /// then; AutoReset is false, so the timer fires once. Abort makes the pending call complete with an error, and the
-        /// existing failure notice then shows.
+        /// then; AutoReset is false, so the timer fires once. Abort makes the pending call complete
+        /// with an error, and the existing failure notice then shows.
         /// </summary>
         private void OnTimedEventCompleted(Object source, ElapsedEventArgs e)
         {
