@@ -16,37 +16,37 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// </summary>
         public event updateUserDBFieldsCompletedEventHandler updateUserDBFieldsCompleted {
             add {
-                this.c8d83c8f625606497095587c79a017653 += value;
+                this.updateUserDBFieldsCompletedHandler += value;
             }
             remove {
-                this.c8d83c8f625606497095587c79a017653 -= value;
+                this.updateUserDBFieldsCompletedHandler -= value;
             }
         }
         
         public event getKeyCompletedEventHandler getKeyCompleted {
             add {
-                this.cb9a5f17ae7f78e8b007ca208f8db8bc4 += value;
+                this.getKeyCompletedHandler += value;
             }
             remove {
-                this.cb9a5f17ae7f78e8b007ca208f8db8bc4 -= value;
+                this.getKeyCompletedHandler -= value;
             }
         }
         
         public event verifyCredentialsforPasswordResetCompletedEventHandler verifyCredentialsforPasswordResetCompleted {
             add {
-                this.cf14438f1e358691ac3c7e4f9354a6aae += value;
+                this.verifyCredentialsforPasswordResetCompletedHandler += value;
             }
             remove {
-                this.cf14438f1e358691ac3c7e4f9354a6aae -= value;
+                this.verifyCredentialsforPasswordResetCompletedHandler -= value;
             }
         }
         
         public event resetPasswordCompletedEventHandler resetPasswordCompleted {
             add {
-                this.cc6e3e63a0b0649087d613bd9d4cc2aca += value;
+                this.resetPasswordCompletedHandler += value;
             }
             remove {
-                this.cc6e3e63a0b0649087d613bd9d4cc2aca -= value;
+                this.resetPasswordCompletedHandler -= value;
             }
         }
         
@@ -55,10 +55,10 @@ namespace AndroidElectricity.services.electricity.com.om {
         /// </summary>
         public event GetBillCompletedEventHandler GetBillCompleted {
             add {
-                this.c4abe6933d4b6f5a26e7c1f7d0072e110 += value;
+                this.GetBillCompletedHandler += value;
             }
             remove {
-                this.c4abe6933d4b6f5a26e7c1f7d0072e110 -= value;
+                this.GetBillCompletedHandler -= value;
             }
         }
         

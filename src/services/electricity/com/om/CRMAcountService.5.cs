@@ -2,15 +2,15 @@ namespace AndroidElectricity.services.electricity.com.om {
     
     public partial class CRMAcountService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
-        private updateUserDBFieldsCompletedEventHandler c8d83c8f625606497095587c79a017653;
+        private updateUserDBFieldsCompletedEventHandler updateUserDBFieldsCompletedHandler;
         
-        private getKeyCompletedEventHandler cb9a5f17ae7f78e8b007ca208f8db8bc4;
+        private getKeyCompletedEventHandler getKeyCompletedHandler;
         
-        private verifyCredentialsforPasswordResetCompletedEventHandler cf14438f1e358691ac3c7e4f9354a6aae;
+        private verifyCredentialsforPasswordResetCompletedEventHandler verifyCredentialsforPasswordResetCompletedHandler;
         
-        private resetPasswordCompletedEventHandler cc6e3e63a0b0649087d613bd9d4cc2aca;
+        private resetPasswordCompletedEventHandler resetPasswordCompletedHandler;
         
-        private GetBillCompletedEventHandler c4abe6933d4b6f5a26e7c1f7d0072e110;
+        private GetBillCompletedEventHandler GetBillCompletedHandler;
         
         public void getXLocationDataAsync(string acc) {
             this.getXLocationDataAsync(acc, null);
@@ -254,9 +254,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         }
         
         private void OnupdateUserDBFieldsOperationCompleted(object arg) {
-            if ((this.c8d83c8f625606497095587c79a017653 != null)) {
+            if ((this.updateUserDBFieldsCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c8d83c8f625606497095587c79a017653(this, new updateUserDBFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.updateUserDBFieldsCompletedHandler(this, new updateUserDBFieldsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -285,9 +285,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         }
         
         private void OngetKeyOperationCompleted(object arg) {
-            if ((this.cb9a5f17ae7f78e8b007ca208f8db8bc4 != null)) {
+            if ((this.getKeyCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb9a5f17ae7f78e8b007ca208f8db8bc4(this, new getKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getKeyCompletedHandler(this, new getKeyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -316,9 +316,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         }
         
         private void OnverifyCredentialsforPasswordResetOperationCompleted(object arg) {
-            if ((this.cf14438f1e358691ac3c7e4f9354a6aae != null)) {
+            if ((this.verifyCredentialsforPasswordResetCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf14438f1e358691ac3c7e4f9354a6aae(this, new verifyCredentialsforPasswordResetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.verifyCredentialsforPasswordResetCompletedHandler(this, new verifyCredentialsforPasswordResetCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -349,9 +349,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         }
         
         private void OnresetPasswordOperationCompleted(object arg) {
-            if ((this.cc6e3e63a0b0649087d613bd9d4cc2aca != null)) {
+            if ((this.resetPasswordCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc6e3e63a0b0649087d613bd9d4cc2aca(this, new resetPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.resetPasswordCompletedHandler(this, new resetPasswordCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -380,9 +380,9 @@ namespace AndroidElectricity.services.electricity.com.om {
         }
         
         private void OnGetBillOperationCompleted(object arg) {
-            if ((this.c4abe6933d4b6f5a26e7c1f7d0072e110 != null)) {
+            if ((this.GetBillCompletedHandler != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.c4abe6933d4b6f5a26e7c1f7d0072e110(this, new GetBillCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetBillCompletedHandler(this, new GetBillCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
