@@ -1,8 +1,8 @@
 namespace AndroidElectricity.A {
     
     /// <summary>
-    /// The lookups that CRMAcountService.3.cs reads its operation names and numbers through. The
-    /// code hides those values, and they are not restored here: every lookup throws.
+    /// The lookups that CRMAcountService.AmountsAndTrends.cs reads its operation names and numbers
+    /// through. The code hides those values, and they are not restored here: every lookup throws.
     /// </summary>
     internal static class StringTable {
         
