@@ -121,8 +121,8 @@ namespace AndroidElectricity
                         this.BillDateVal = bData.previousMeterReadingDate.Value.ToString("dd MMMM yyyy") +" - "+ bData.billDate.Value.ToString("dd MMMM yyyy");
                         // The dates are used through .Value, so a bill with any of them null throws
                         // here.
-                        this.DueDateVal = (bData.billDueDate.Value.ToString("dd / MM /yy"));
-                        this.MeterReadingVal = bData.currentMeterReading.ToString() + ( " kWh" );
+                        this.DueDateVal = bData.billDueDate.Value.ToString("dd / MM /yy");
+                        this.MeterReadingVal = bData.currentMeterReading.ToString() + " kWh";
                         // The "0.00" format always gives two decimals, e.g. 12.5 becomes "$12.50".
                         this.CurrentAmountVal = "$" + bData.currentDocAmount.ToString("0.00");
                         this.CurrentTaxVal = "$" + bData.currentDocTax.ToString("0.00");

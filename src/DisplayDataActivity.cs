@@ -37,7 +37,7 @@ namespace AndroidElectricity
 		/// Each request replaces this timer with a new one of 2000 or 5000 ms; AutoReset makes it
 		/// fire repeatedly until it is disabled.
 		/// </summary>
-		private Timer objectTimer = new Timer( Convert.ToDouble( 2050 ) );
+		private Timer objectTimer = new Timer( 2050 );
 		private CRMAcountService objCrmAccountService;
 		private BillDetailsFragment mBillDetailsFragment;
 		private SMRFragment mSMRFragment;
@@ -67,7 +67,7 @@ namespace AndroidElectricity
 			myProgress.SetMessage( "Loading..." );
 			// accountNumber may be null when the extra is missing; it is passed as is to every
 			// fragment and service call.
-			accountNumber = Intent.GetStringExtra( "AccountNumber" ) ?? null;
+			accountNumber = Intent.GetStringExtra( "AccountNumber" );
             serviceType = Intent.GetIntExtra("ServiceType", 0);
             isServicesTab = Intent.GetBooleanExtra( "IsServicesTab", false );
 			mBillDetailsFragment.accountNumber = accountNumber;
@@ -157,7 +157,7 @@ namespace AndroidElectricity
 					objCrmAccountService = new CRMAcountService();
 					{
 						objCrmAccountService.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
-						objectTimer = new Timer( Convert.ToDouble( 2000 ) );
+						objectTimer = new Timer( 2000 );
 						objectTimer.AutoReset = true;
 						objectTimer.Elapsed += ( o, eventArgs ) => {
 							objCrmAccountService.Abort();
@@ -190,7 +190,7 @@ namespace AndroidElectricity
 					editor.PutString( "CurrentClass", new LoginActivity().Class.SimpleName );
 					// Commit writes synchronously, so the preferences are stored before the login
 					// activity starts.
-					bool isCommit = editor.Commit();
+					editor.Commit();
 					StartActivity( typeof( LoginActivity ) );
 					OverridePendingTransition( global::Android.Resource.Animation.SlideInLeft, global::Android.Resource.Animation.SlideOutRight );
 					if( myProgress != null ) {
@@ -236,7 +236,7 @@ namespace AndroidElectricity
 					objCrmAccountService = new CRMAcountService();
 					{
 						objCrmAccountService.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
-						objectTimer = new Timer( Convert.ToDouble( 5000 ) );
+						objectTimer = new Timer( 5000 );
 						objectTimer.AutoReset = true;
 						objectTimer.Elapsed += ( o, eventArgs ) => {
 							objCrmAccountService.Abort();
@@ -301,21 +301,20 @@ namespace AndroidElectricity
 					billDetails.TotalOutstandingAmount = e.Result.TotalOutstandingAmount;
 					billDetails.billDueDate = e.Result.billDueDate;
 					billDetails.billDate = e.Result.billDate;
-					BillData billDetails2 = billDetails;
-                    SPNameVal = billDetails2.serviceProviderName;
+                    SPNameVal = billDetails.serviceProviderName;
                     // The range runs from the previous reading to the bill, e.g. "Feb 05, 2020 - Mar
                     // 05, 2020"; .Value assumes both dates and billDueDate are always set in a
                     // successful result.
-                    BillDateVal = billDetails2.previousMeterReadingDate.Value.ToString( "MMM dd, yyyy" ) + " - " + billDetails2.billDate.Value.ToString( "MMM dd, yyyy" );
-					DueDateVal = billDetails2.billDueDate.Value.ToString( "MMM dd, yyyy" );
+                    BillDateVal = billDetails.previousMeterReadingDate.Value.ToString( "MMM dd, yyyy" ) + " - " + billDetails.billDate.Value.ToString( "MMM dd, yyyy" );
+					DueDateVal = billDetails.billDueDate.Value.ToString( "MMM dd, yyyy" );
 					// The unit and the "K" prefixes are fixed text appended to whatever the
 					// service returns, whatever service type is shown.
-					MeterReadingVal = billDetails2.currentMeterReading.ToString() + " kWh";
-					CurrentAmountVal = "K" + billDetails2.currentDocAmount.ToString();
-					CurrentTaxVal = "K" + billDetails2.currentDocTax.ToString();
-					PreviousAmountVal = "K" + billDetails2.outstandingAmount.ToString();
-					PreviousTaxVal = "K" + billDetails2.outstandingTax.ToString();
-					TotalOutstandingVal = "K" + billDetails2.TotalOutstandingAmount.ToString();
+					MeterReadingVal = billDetails.currentMeterReading.ToString() + " kWh";
+					CurrentAmountVal = "K" + billDetails.currentDocAmount.ToString();
+					CurrentTaxVal = "K" + billDetails.currentDocTax.ToString();
+					PreviousAmountVal = "K" + billDetails.outstandingAmount.ToString();
+					PreviousTaxVal = "K" + billDetails.outstandingTax.ToString();
+					TotalOutstandingVal = "K" + billDetails.TotalOutstandingAmount.ToString();
 
 					// The first tab is refreshed from the public *Val fields of this activity, so
 					// they must be assigned before this call.
@@ -332,7 +331,7 @@ namespace AndroidElectricity
 			objCrmAccountService = new CRMAcountService();
 			{
 				objCrmAccountService.Credentials = new NetworkCredential(Properties.Settings.Default.ServiceUserName, Properties.Settings.Default.ServicePassword, Properties.Settings.Default.ServiceDomain);
-				objectTimer = new Timer( Convert.ToDouble( 5000 ) );
+				objectTimer = new Timer( 5000 );
 				objectTimer.AutoReset = true;
 				objectTimer.Elapsed += ( o, eventArgs ) => {
 					objCrmAccountService.Abort();

@@ -199,9 +199,7 @@ namespace AndroidElectricity
                     Dialog.Dismiss();
 
 
-                    Context applicationContext = ApplicationContext;
-                    string text = "Invalid Account Number or Password";
-                    Toast.MakeText(this, text, ToastLength.Long).Show();
+                    Toast.MakeText(this, "Invalid Account Number or Password", ToastLength.Long).Show();
                 }
 
 
@@ -343,9 +341,7 @@ namespace AndroidElectricity
 				}
 
 
-				Context applicationContext = ApplicationContext;
-				string text = "Invalid Account Number or Password";
-				Toast.MakeText (this, text, ToastLength.Long).Show ();
+				Toast.MakeText (this, "Invalid Account Number or Password", ToastLength.Long).Show ();
 
             }
 			

@@ -85,7 +85,7 @@ namespace AndroidElectricity
             transaction.Add(Resource.Id.offmapPlace, officeMapFragment, "Offices");
             // Commit only schedules the transaction. The map fragment is attached later, which is
             // why the map is requested through GetMapAsync.
-            int i = transaction.Commit();
+            transaction.Commit();
 
             return view;
         }
@@ -124,10 +124,10 @@ namespace AndroidElectricity
                         MarkerOptions officeMarker = new MarkerOptions();
                         // LatLng takes latitude first: lat, filled by getYLocationData, then lon,
                         // filled by getXLocationData.
-                        officeMarker.SetPosition(new LatLng(Convert.ToDouble(lat[i]), Convert.ToDouble(lon[i])));
+                        officeMarker.SetPosition(new LatLng(lat[i], lon[i]));
                         officeMarker.SetTitle(Address[i]);
                         officeMarker.SetSnippet("Telephone: " + PhoneNumber[i]);
-                        Marker f1 = googleMap.AddMarker(officeMarker);
+                        googleMap.AddMarker(officeMarker);
                     }
                     // Centres on the first office at zoom 15, when there is one.
                     if (lat.Length > 0)

@@ -91,7 +91,7 @@ namespace AndroidElectricity
                 {
                     if (e.Error is System.Net.WebException)
                     {
-                        ((System.Web.Services.Protocols.WebClientProtocol)objService).Abort();
+                        objService.Abort();
                         if (myProgress != null)
                         {
                             myProgress.Dismiss();
@@ -100,7 +100,7 @@ namespace AndroidElectricity
                     }
                     else
                     {
-                        ((System.Web.Services.Protocols.WebClientProtocol)objService).Abort();
+                        objService.Abort();
                         if (myProgress != null)
                         {
                             myProgress.Dismiss();
@@ -121,9 +121,7 @@ namespace AndroidElectricity
                         var alert = new AlertDialog.Builder(Activity)
                                                .SetTitle("Successful")
                                                .SetCancelable(false)
-                                               .SetPositiveButton("OK", (senderAlert, args) => {
-                                                   var root = args.ToString();
-                                               }).Create();
+                                               .SetPositiveButton("OK", (senderAlert, args) => { }).Create();
                         alert.Show();
                     }
                     else
@@ -153,7 +151,7 @@ namespace AndroidElectricity
 
             // This looks up the date field through the hosting activity, so it only finds it while
             // this fragment's view is attached to that activity.
-            TextView txtDate = ((Activity)Activity).FindViewById<TextView>(Resource.Id.date);
+            TextView txtDate = Activity.FindViewById<TextView>(Resource.Id.date);
             txtDate.Text = date.ToString("MM/dd/yyyy");
         }
 

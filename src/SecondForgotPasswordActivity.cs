@@ -50,7 +50,7 @@ namespace AndroidElectricity
                 // UserState carries the timer that was passed in when the call started. Disabling
                 // and disposing it here stops the timeout from firing after a response has already
                 // arrived.
-                Timer _timer = (e.UserState as Timer);
+                Timer _timer = e.UserState as Timer;
                 if (_timer != null)
                 {
                     _timer.Enabled = false;

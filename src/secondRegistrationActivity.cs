@@ -24,7 +24,7 @@ namespace AndroidElectricity
         TextView password = null;
         Button submit = null;
         ProgressDialog progress;
-        Timer getAccountTimer = new Timer(((AndroidElectricity.Utilities.Constants.webServiceTimeout*1000)));
+        Timer getAccountTimer = new Timer(AndroidElectricity.Utilities.Constants.webServiceTimeout * 1000);
         
         protected override void OnCreate(Bundle bundle)
         {
