@@ -78,7 +78,7 @@ namespace AndroidElectricity
             Toast.MakeText(this, toast, ToastLength.Long).Show();
 
         }
-        private void fillForm()
+        private void signIn()
 
         {
             Dialog = ProgressDialog.Show(this, "", @" Checking Account Number    ...  ", true);
@@ -376,7 +376,7 @@ namespace AndroidElectricity
         void mBtnSignIn_Click(object sender, EventArgs e)
         {
 
-            fillForm();
+            signIn();
 
         }
 

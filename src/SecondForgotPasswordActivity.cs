@@ -123,13 +123,13 @@ namespace AndroidElectricity
             throw new WebException(Resources.GetString(Resource.String.timeOutMsg));
         }
 
-        protected static Boolean _containsUpperCase(char c)
+        protected static Boolean _isUpperCase(char c)
         {
             // Takes codes 65–90 (ASCII A–Z) and the Latin-1 range 192–222 as uppercase.
             return c >= 65 && c <= 90 || c >= 192 && c <= 222;
         }
 
-        protected static Boolean _isLowerCalse(char c)
+        protected static Boolean _isLowerCase(char c)
         {
             // Takes codes 97–122 (ASCII a–z) and the Latin-1 range 224–254 as lowercase.
             return c >= 97 && c <= 122 || c >= 224 && c <= 254;
@@ -140,7 +140,7 @@ namespace AndroidElectricity
             // Needs at least one lowercase letter, at least one uppercase letter and a length of 8
             // or more. Digits and symbols are not required. For example, "Password" passes, while
             // "password" (no uppercase) and "Pass1" (too short) fail.
-            return _tabPassword.Any(_isLowerCalse) && _tabPassword.Any(_containsUpperCase) && (_tabPassword.Length > 7);
+            return _tabPassword.Any(_isLowerCase) && _tabPassword.Any(_isUpperCase) && (_tabPassword.Length > 7);
         }
     }
 }

@@ -37,7 +37,7 @@ namespace AndroidElectricity
         private string mime;
         private string encoding;
         private const string historyUrl = "http://portal.example:8080/Electricity/Consumption_Trend.html";
-        private const string CONCAT = "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\"><html xmlns=\"http://www.w3.org/1999/xhtml\"><head>" +
+        private const string pageHead = "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Transitional//EN\" \"http://www.w3.org/TR/xhtml1/DTD/xhtml1-transitional.dtd\"><html xmlns=\"http://www.w3.org/1999/xhtml\"><head>" +
 
                     "<meta http-equiv=\"Content-Type\" content=\" text / html; charset = utf - 8 \" />" +
 
@@ -134,7 +134,7 @@ namespace AndroidElectricity
                 }
                 string title = "Consumption Trend";
                 string unit = "kWh";
-                this.data = CONCAT + "</head><body><div class=\"col-lg-12 col-md-12 col-sm-12 col-xs-12 bottomTotem\"><h1 class=\"text-center\"><span class=\"rabiehRegular lightGray\">" +
+                this.data = pageHead + "</head><body><div class=\"col-lg-12 col-md-12 col-sm-12 col-xs-12 bottomTotem\"><h1 class=\"text-center\"><span class=\"rabiehRegular lightGray\">" +
                     title + "</span></h1><span class=\"monthMeterDescription\">" + unit + "</span><table class=\"trendsDiv\"><tr><th>" +
                     WebUtility.HtmlEncode(avgConsumption) + "</th><td>" + WebUtility.HtmlEncode(monthly1) + "</td><td>" + WebUtility.HtmlEncode(yearly1) + "</td><td>" + WebUtility.HtmlEncode(monthly2) + "</td><td>" + WebUtility.HtmlEncode(yearly2) + "</td><td>" + WebUtility.HtmlEncode(monthly3) +
                     "</td></tr><tr><th class=\"meterDate\">" +

@@ -189,18 +189,18 @@ namespace AndroidElectricity
                 Toast.MakeText(this, AndroidElectricity.Utilities.Constants.registrationPasswordEntersMatch, ToastLength.Long).Show();
             }
         }
-        private static bool isDigitsOnly(char c)
+        private static bool isDigit(char c)
         {
 	        return c >= '0' && c <= '9';
         }
         private static bool isUpperCase(char c) {
             return c >= 'A' && c <= 'Z';
         }
-        private static bool checkPasswordSyntax(string passwordtoHash)
+        private static bool checkPasswordSyntax(string passwordText)
         {
-            if (passwordtoHash.Any(isDigitsOnly) && passwordtoHash.Any(isUpperCase))
+            if (passwordText.Any(isDigit) && passwordText.Any(isUpperCase))
             {
-                if (passwordtoHash.Length > 6)
+                if (passwordText.Length > 6)
                 {
                     return true;
                 }
